@@ -414,7 +414,7 @@ namespace DCB
                     }
                     else
                     {
-                        topi = 317;
+                        topi = GVars.Wprofiles.GetLength(0);
                         topj = 16;    // 16 columns
                     }
 

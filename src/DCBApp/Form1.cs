@@ -310,11 +310,109 @@ namespace DCB
 		private System.Windows.Forms.Label lblnote;
 		private System.Windows.Forms.Button btdefine;
 		private System.Windows.Forms.ToolStripMenuItem mhtext;
-		private System.ComponentModel.IContainer components = null;
 
         public Form1()
         {
             InitializeComponent();       
+        }
+
+        private void Form1_Load(object sender, System.EventArgs e)
+        {
+            arranque = true;
+            GVars.mydocs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            GVars.mydsk = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            GVars.current_user = Environment.UserName;
+            GVars.mydir = GVars.mydocs + ud;
+            MyDir = GVars.mydir;
+            mysettings = GVars.mydir + settings_file;
+            GVars.mynotes = GVars.mydir + mynotes;
+            DCBfolder_exists = System.IO.Directory.Exists(MyDir);
+            if (!DCBfolder_exists) DCBfolder_exists = System.IO.Directory.CreateDirectory(MyDir).Exists;
+            GVars.DCBfolder_exists = DCBfolder_exists;
+
+            bcolor = this.BackColor;
+            GVars.background_color = bcolor;
+            GVars.button_color = btgo.BackColor;
+
+            // the licence check decides, nothing else
+            key = Registry.CurrentUser.OpenSubKey(GVars.mykey);
+            reg_exist = key != null;
+            GVars.reg_exist = reg_exist;
+            permit = false;
+            if (reg_exist)
+            {
+                GVars.licensee = (string)key.GetValue("Licensee", "");
+                GVars.registration = (string)key.GetValue("License", "");
+                GVars.registration_date = (string)key.GetValue("Date", "");
+                key.Close();
+                permit = LicenseCheck.Verify(GVars.licensee, GVars.registration);
+            }
+            GVars.licensed = permit;
+
+            lbltitle.Text = GVars.title;
+            lblver.Text = GVars.prgver;
+            lblhm.Text = GVars.oblazo;
+            string[] pn = "Profile,d,bf,Weight,Area,Ix,Sx,rx,Zx,Iy,Sy,ry,Zy,J,tw,tf,Ϭx,Ϭy,Ϭmax,Deflection".Split(',');
+            for (int i = 0; i < pn.Length; i++) GVars.pname[i + 1] = pn[i] + " = ";
+            GVars.encabezado[1] = "   " + GVars.title.Replace("&&", "&");
+            GVars.encabezado[2] = "   " + GVars.sprgname + "   " + GVars.prgver;
+            GVars.encabezado[3] = "   " + GVars.oblazo;
+
+            operation = "DESIGN";
+            GVars.design_option = "TABLE";
+            mdotable.Checked = true;
+            GVars.tdelay = 250;
+            delay = GVars.tdelay;
+
+            if (System.IO.File.Exists(mysettings))
+            {
+                settings = System.IO.File.ReadAllLines(mysettings);
+                read_settings();
+            }
+            else
+            {
+                mmetric.PerformClick();
+                GVars.nsec = permit ? 10 : 5;
+                mnsec.Text = "No. of sections = " + GVars.nsec.ToString();
+                myf = permit ? 0.12 : 0.20;
+                GVars.My_factor = myf;
+                mmyf.Text = "Factor for My = " + string.Format(perf, myf) + " of Mx";
+                def_fac = 240.0;
+                GVars.dfact = def_fac;
+                mdfactor.Text = "Deflection factor = " + string.Format(nz, def_fac) + "  (L/" + def_fac.ToString() + ")";
+                GVars.HLF = 1.65;
+                GVars.LRF = 1.08;
+                GVars.SRF = 1.02;
+                GVars.output_path = GVars.mydsk;
+                GVars.input_path = GVars.mydsk;
+            }
+
+            if (permit)
+            {
+                GVars.lictodisp = "Licensed to " + GVars.licensee;
+                GVars.encabezado[5] = "   " + GVars.lictodisp;
+                this.Text = "DCB " + 1.25.ToString() + " Licensed to " + GVars.licensee;
+                st4.Text = GVars.lictodisp;
+                minstall.Text = "&Uninstall DCBVer 1.2.5";
+                munlic.Enabled = true;
+            }
+            else set_unlicensed();
+
+            if (fade) Opacity = 0;
+            Tag = "2";
+            timer2.Start();
+        }
+
+        private void btquit_Click(object sender, System.EventArgs e)
+        {
+            if (fade)
+            {
+                fader.Start();
+                return;
+            }
+            if (saveset & permit) write_settings();
+            canclose = true;
+            this.Close();
         }
 
         #region Install & Uninstall Sequence
@@ -337,43 +435,7 @@ namespace DCB
                 uninstall();
                 if (dummy == "NO RIGHTS") return;
                 reg_exist = false;
-                GVars.licensed = false;
-                permit = false;
-                GVars.licensee = "";
-                GVars.registration = "";
-                st4.BackColor = Color.Salmon;
-                st4.Font = new Font("Arial", 10, FontStyle.Bold);
-                st4.Text = "   ** UNREGISTERED COPY **   ";
-                minstall.Text = "&Install  DCB " + string.Format(nf, 1.25);
-                munlic.Enabled = GVars.licensed;
-                this.Text = "DCB   Ver 1.2.5";
-                this.Text = this.Text + "   > UNLICENSED <";
-
-                if (!mmetric.Checked) mmetric.PerformClick();
-                mmetric.Enabled = false;
-                mimperial.Enabled = false;
-                if (!manalysis.Checked) manalysis.PerformClick();
-                minvestigate.Enabled = false;
-                if (!mskip.Checked) mskip.PerformClick();
-                mskip.Enabled = false;
-                if (msaveset.Checked) msaveset.PerformClick();
-                msaveset.Enabled = false;
-                if (mfade.Checked) mfade.PerformClick();
-                mfade.Enabled = false;
-                if (!mshowa.Checked) mshowa.PerformClick();
-                mshowa.Enabled = false;
-
-                GVars.nsec = 5;
-                GVars.My_factor = 0.2;
-                def_fac = 240.0;
-                mdfactor.Text = "Deflection factor = " + string.Format(nz, def_fac) + "  (L/" + def_fac.ToString() + ")";
-                GVars.dfact = def_fac;
-                GVars.HLF = 1.30;
-                GVars.LRF = 1.15;
-                GVars.SRF = 1.10;
-                GVars.encabezado[6] = "   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE";
-                GVars.encabezado[7] = "   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE";
-                GVars.encabezado[8] = "   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE";
+                set_unlicensed();
             }
             else
             {
@@ -425,6 +487,62 @@ namespace DCB
                         " priviledges to install." + "\r\n\nPlease check your data and try again or contact your\r\nsystems" +
                         " administrator.\r\n\nYou may also reach PelleTra Systems Inc. for further\r\nassistance on installing" +
                         " the software.", "Unsuccessful program installation", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void set_unlicensed()
+        {
+            GVars.licensed = false;
+            permit = false;
+            GVars.licensee = "";
+            GVars.registration = "";
+            st4.BackColor = Color.Salmon;
+            st4.Font = new Font("Arial", 10, FontStyle.Bold);
+            st4.Text = "   ** UNREGISTERED COPY **   ";
+            minstall.Text = "&Install  DCB " + string.Format(nf, 1.25);
+            munlic.Enabled = GVars.licensed;
+            this.Text = "DCB   Ver 1.2.5";
+            this.Text = this.Text + "   > UNLICENSED <";
+
+            if (!mmetric.Checked) mmetric.PerformClick();
+            mmetric.Enabled = false;
+            mimperial.Enabled = false;
+            if (!manalysis.Checked) manalysis.PerformClick();
+            minvestigate.Enabled = false;
+            if (!mskip.Checked) mskip.PerformClick();
+            mskip.Enabled = false;
+            if (msaveset.Checked) msaveset.PerformClick();
+            msaveset.Enabled = false;
+            if (mfade.Checked) mfade.PerformClick();
+            mfade.Enabled = false;
+            if (!mshowa.Checked) mshowa.PerformClick();
+            mshowa.Enabled = false;
+
+            GVars.nsec = 5;
+            GVars.My_factor = 0.2;
+            def_fac = 240.0;
+            mdfactor.Text = "Deflection factor = " + string.Format(nz, def_fac) + "  (L/" + def_fac.ToString() + ")";
+            GVars.dfact = def_fac;
+            GVars.HLF = 1.30;
+            GVars.LRF = 1.15;
+            GVars.SRF = 1.10;
+            GVars.encabezado[6] = "   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE";
+            GVars.encabezado[7] = "   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE";
+            GVars.encabezado[8] = "   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE   UNREGISTERED SOFTWARE";
+        }
+
+        private void uninstall()
+        {
+            try
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(GVars.mykey, false);
+                dummy = "OK";
+            }
+            catch (Exception)
+            {
+                dummy = "NO RIGHTS";
+                MessageBox.Show("You have NO rights to remove the registration of DCB\r\nfrom this system." +
+                    "\r\n\nPlease contact your systems administrator.", "Uninstalling DCB", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 		#endregion Install & Uninstall Sequence
@@ -544,7 +662,7 @@ namespace DCB
 			}
 			else
 			{
-				for (int i = 1; i < 317; i++) cprofiles.Items.Add(GVars.Wprofiles[i, 1]);
+				for (int i = 1; i < GVars.Wprofiles.GetLength(0); i++) cprofiles.Items.Add(GVars.Wprofiles[i, 1]);
 			}
 			cprofiles.Text = "  Pick a profile...";
             if(tbL.Text == "") tbL.Focus();
@@ -656,6 +774,7 @@ namespace DCB
 		private void mshowa_Click(object sender, System.EventArgs e)
 		{
 			warn = mshowa.Checked;
+			GVars.show_warnings = warn;
 		}
 
         private void mabout_soft_Click(object sender, System.EventArgs e)
@@ -692,6 +811,141 @@ namespace DCB
                 mnsec.Enabled = false;
             }
             else madvanced.PerformClick();
+        }
+
+        private bool restricted(ToolStripMenuItem item)
+        {
+            if (permit) return false;
+            MessageBox.Show("Sorry, this option is ONLY available for registered users." +
+                "\r\n\nWhy don't you consider to register your copy\r\ntoday and " +
+                "get advantage of all of the packed features?",
+                "Restricted Option", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            item.Enabled = false;
+            return true;
+        }
+
+        private void mfy_Click(object sender, System.EventArgs e)
+        {
+            if (restricted(mfy)) return;
+            GVars.comments = "cancel";
+            select_Fy win = new select_Fy();
+            win.ShowDialog();
+            if (GVars.comments == "cancel") return;
+            GVars.acier = GVars.comments;
+            if (GVars.sys_units == "metric") GVars.fy = GVars.acier == "A50" ? 3518.51 : 2533.33;
+            else GVars.fy = GVars.acier == "A50" ? 50.0 : 36.0;
+            GVars.fb = 0.6 * GVars.fy;
+        }
+
+        private void mmyf_Click(object sender, System.EventArgs e)
+        {
+            if (restricted(mmyf)) return;
+            GVars.comments = "cancel";
+            change_myf win = new change_myf();
+            win.ShowDialog();
+            if (GVars.comments == "cancel") return;
+            myf = Convert.ToDouble(GVars.comments);
+            GVars.My_factor = myf;
+            mmyf.Text = "Factor for My = " + string.Format(perf, myf) + " of Mx";
+        }
+
+        private void mdfactor_Click(object sender, System.EventArgs e)
+        {
+            if (restricted(mdfactor)) return;
+            deflection_factor win = new deflection_factor();
+            win.ShowDialog();
+            def_fac = GVars.dfact;
+            mdfactor.Text = "Deflection factor = " + string.Format(nz, def_fac) + "  (L/" + def_fac.ToString() + ")";
+        }
+
+        private void set_design_option(string option, ToolStripMenuItem item)
+        {
+            GVars.design_option = option;
+            mdotable.Checked = false;
+            mdobox.Checked = false;
+            mdoh.Checked = false;
+            mdoconcrete.Checked = false;
+            item.Checked = true;
+            btdefine.Visible = option == "BOX" || option == "H";
+            check_data();
+        }
+
+        private void mdotable_Click(object sender, System.EventArgs e) { set_design_option("TABLE", mdotable); }
+
+        private void mdobox_Click(object sender, System.EventArgs e) { set_design_option("BOX", mdobox); }
+
+        private void mdoh_Click(object sender, System.EventArgs e) { set_design_option("H", mdoh); }
+
+        private void mdoconcrete_Click(object sender, System.EventArgs e) { set_design_option("CONCRETE", mdoconcrete); }
+
+        private void btdefine_Click(object sender, System.EventArgs e)
+        {
+            BOX win = new BOX();
+            win.ShowDialog();
+            check_data();
+        }
+
+        private void mskip_Click(object sender, System.EventArgs e) { GVars.skip = mskip.Checked; }
+
+        private void mtakeall_Click(object sender, System.EventArgs e) { take_all = mtakeall.Checked; }
+
+        private void mhtext_Click(object sender, System.EventArgs e) { GVars.help_text = mhtext.Checked; }
+
+        private void mstime_Click(object sender, System.EventArgs e)
+        {
+            stime = mstime.Checked;
+            if (!stime) st3.Text = "";
+        }
+
+        private void menamas_Click(object sender, System.EventArgs e)
+        {
+            k_down(this, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.M));
+        }
+
+        private void munlic_Click(object sender, System.EventArgs e)
+        {
+            minstall.PerformClick();
+        }
+
+        private void note_on(object sender, System.EventArgs e)
+        {
+            if (!GVars.help_text) return;
+            Control c = (Control)sender;
+            if (sender == tbL) lblnote.Text = "Total length L of the beam" + GVars.major_length_units;
+            if (sender == tbd1) lblnote.Text = "Overhang d1, from left end\r\nto support A" + GVars.major_length_units;
+            if (sender == tbd2) lblnote.Text = "Overhang d2, from right end\r\nto support B" + GVars.major_length_units;
+            if (sender == lblm) lblnote.Text = "Midspan m between supports" + GVars.major_length_units;
+            if (sender == tbw) lblnote.Text = "Uniform load w" + GVars.major_uniform_units;
+            if (sender == tbp1) lblnote.Text = "Point load P1" + GVars.major_load_units;
+            if (sender == tbx1) lblnote.Text = "Distance x1 from left end\r\nto load P1" + GVars.major_length_units;
+            if (sender == tbp2) lblnote.Text = "Point load P2" + GVars.major_load_units;
+            if (sender == tbx2) lblnote.Text = "Distance x2 from right end\r\nto load P2" + GVars.major_length_units;
+            if (sender == lblra) lblnote.Text = "Reaction Ay at support A" + GVars.major_load_units;
+            if (sender == lblrb) lblnote.Text = "Reaction By at support B" + GVars.major_load_units;
+            if (sender == lblvm) lblnote.Text = "Maximum shearing" + GVars.major_load_units;
+            if (sender == lblmm) lblnote.Text = "Maximum moment" + GVars.major_moment_units;
+            lblnote.Location = new Point(c.Left + c.Width + 3, c.Top - 8);
+            lblnote.Visible = true;
+            lblnote.BringToFront();
+        }
+
+        private void note_off(object sender, System.EventArgs e)
+        {
+            lblnote.Visible = false;
+        }
+
+        private void try_to_read(object sender, System.EventArgs e)
+        {
+            TextBox tb = (TextBox)sender;
+            if (tb.Text.StartsWith(".")) tb.Text = "0" + tb.Text;
+            get_m(sender, e);
+        }
+
+        private void get_m(object sender, System.EventArgs e)
+        {
+            m = lt - (d1 + d2);
+            GVars.m = m;
+            check_data();
         }
 
     }

@@ -736,7 +736,7 @@ namespace DCB {
             g.DrawRectangle(black_pen, 515, 247, x, y);
             g.FillRectangle(sbawhite, 516, 248, x - 2, y - 2);
 
-            g.DrawString("DCB".PadRight(6) + "Ver " + GVars.version, gf, sbb, 544, 250);
+            g.DrawString("DCB".PadRight(6) + "Ver " + GVars.cuve, gf, sbb, 544, 250);
             g.DrawString(wk2, gf, sbb, 520, 265); 
 
             // scale drawing

@@ -6,7 +6,6 @@ using System.Timers;
 using System.Threading;
 using System.Reflection;
 using System.Linq;
-using common;
 
 // ########################################################################################## //
 
@@ -783,6 +782,34 @@ namespace DCB
 			}
 			fill_wimperial( );
 			mimperial.Checked = true;
+		}
+
+		private void fill_wmetric( )
+		{	fill_wtable( 2.54, 1.48816 );                                    // cm per in, kg/mt per lb/ft
+		}
+
+		private void fill_wimperial( )
+		{	fill_wtable( 1.0, 1.0 );
+		}
+
+		private void fill_wtable( double length, double weight )
+		{	// internal W table (AISC shapes, US units), columns 1 to 16 : name, d, bf, weight, area,
+			// Ix, Sx, rx, Zx, Iy, Sy, ry, Zy, J, tw, tf; power of length of each column
+			int[] power = { 0, 0, 1, 1, 0, 2, 4, 3, 1, 3, 4, 3, 1, 3, 4, 1, 1 };
+			string[] rows;
+			using ( StreamReader sr = new StreamReader( Assembly.GetExecutingAssembly().GetManifestResourceStream( "W-shapes-US.csv" ) ) )
+			{	rows = sr.ReadToEnd().Trim().Split( '\n' );
+			}
+			GVars.Wprofiles = new string[rows.Length, 17];                 // row 0 (the header) unused
+			for ( int i = 1; i < rows.Length; i++ )
+			{	string[] cells = rows[i].Trim().Split( ',' );
+				GVars.Wprofiles[i, 1] = cells[0];
+				for ( int j = 2; j <= 16; j++ )
+				{	double value = Convert.ToDouble( cells[j - 1], System.Globalization.CultureInfo.InvariantCulture );
+					if ( j == 4 ) { value *= weight; } else { value *= Math.Pow( length, power[j] ); }
+					GVars.Wprofiles[i, j] = Math.Round( value, 3 ).ToString();
+				}
+			}
 		}
 	}
 }
