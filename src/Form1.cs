@@ -675,6 +675,7 @@ namespace DCB
                     MessageBox.Show("There were some error while checking the\r\nprofile table you've just selected, hence that\r\nfile was discarded and no table is ready\r\nto be used.  Steel design will ONLY be available\r\nwith the internal W data table.", "Module : mdatatable_click", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 else { GVars.uptable = filnam; }
                 ext_table = ok;
+                museet.Enabled = ok;
                 if (museet.Enabled) st2.Text = "External table ready...";
             }
         }
