@@ -62,7 +62,7 @@ namespace DCB
 		//**********************************************************************
 		private void btclose_Click(object sender, System.EventArgs e)
 		{
-			Dispose();
+			Close();
 		}//{End of btclose_Click}
 
 		//**********************************************************************

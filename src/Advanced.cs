@@ -110,13 +110,13 @@ namespace DCB {
             if (lrf != GVars.LRF) c += "LRF/";
             if (srf != GVars.SRF) c += "SRF/";
             GVars.HLF = hlf; GVars.nsec = ns; GVars.LRF = lrf; GVars.SRF = srf; canclose = true;
-            GVars.comments = c.Trim(); Dispose();
+            GVars.comments = c.Trim(); Close();
         }
         
         private void btcancel_Click(object sender, EventArgs e)
         {
             canclose = true;
-            GVars.comments = "cancel"; Dispose();
+            GVars.comments = "cancel"; Close();
         }
 
         private void off(object sender, EventArgs e) { say.Text = ""; say.Visible = false; }

@@ -47,7 +47,7 @@ namespace DCB
         private void btcancel_Click(object sender, EventArgs e)
         {
             canclose = true;
-            this.Dispose();
+            this.Close();
         }
 
         private void check_flag(object sender, FormClosingEventArgs e)
@@ -87,7 +87,7 @@ namespace DCB
                 info.Text = "Programming notes successfully saved  √";
                 if (notice) MessageBox.Show("File successfully saved.\r\nClosing Notes now...", "Subroutine : button Proceed", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 canclose = true;
-                this.Dispose();
+                this.Close();
             }
             catch (Exception ex)
             {

@@ -22,7 +22,7 @@ namespace DCB
         private void btcancel_Click(object sender, EventArgs e)
         {
             GVars.comments = "cancel"; canclose = true;
-            this.Dispose();
+            this.Close();
         }
 
         private void check_flag(object sender, FormClosingEventArgs e)
@@ -54,7 +54,7 @@ namespace DCB
                     GVars.licensed = false; GVars.comments = "No admin";
                 }
             }
-            canclose = true; this.Dispose();
+            canclose = true; this.Close();
         }
     }
 }

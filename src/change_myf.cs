@@ -35,7 +35,7 @@ namespace DCB
    {
     GVars.comments = "cancel";
     canclose = true;
-    this.Dispose();
+    this.Close();
    }
 ////+++++++++++++++++++++++++++++++
   private void btgo_Click(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace DCB
          {
             GVars.comments = string.Format(nz, f / 100.0);
             canclose = true;
-            this.Dispose();
+            this.Close();
          }
    }
 ////+++++++++++

@@ -67,7 +67,7 @@ namespace DCB
    {
     GVars.comments = "cancel";
     canclose = true;
-    this.Dispose();
+    this.Close();
    }
 ////++++++++++++++++
   private void check_flag(object sender, FormClosingEventArgs e)
@@ -122,7 +122,7 @@ namespace DCB
             GVars.dfact  = f;
             GVars.comments = "";
             canclose = true;
-            this.Dispose();
+            this.Close();
          }
     }
 //++++++++++++

@@ -31,7 +31,7 @@ namespace DCB
         private void btcancel_Click(object sender, EventArgs e)
         {
             GVars.comments = "cancel"; canclose = true; 
-            this.Dispose();
+            this.Close();
         }
 
         private void check_flag(object sender, FormClosingEventArgs e)
@@ -47,7 +47,7 @@ namespace DCB
             {
                 timer.Stop();
                 GVars.comments = "expired"; canclose = true; 
-                this.Dispose();
+                this.Close();
              }
         }
 
@@ -59,7 +59,7 @@ namespace DCB
             timer.Stop();
             if (phrase == GVars.hmpassw) GVars.comments = "Password OK";
             else GVars.comments = "Password Wrong";
-            canclose = true; this.Dispose();
+            canclose = true; this.Close();
         }
 
         private void passport_Load(object sender, EventArgs e)

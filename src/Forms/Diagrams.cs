@@ -800,7 +800,7 @@ namespace DCB {
 
         private void k_down(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Escape)
-                this.Dispose();
+                this.Close();
 
             if (e.Control && e.KeyCode == Keys.S)
                 btsave.PerformClick();

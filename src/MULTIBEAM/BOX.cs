@@ -282,7 +282,7 @@ namespace DCB
 			if (ans == DialogResult.No) return;
 			GVars.comments = "Cancel";
 			canclose = true;
-			this.Dispose();
+			this.Close();
 		}
 
 		void cbnodisp_CheckedChanged(object sender, EventArgs e)
@@ -444,7 +444,7 @@ namespace DCB
 			GVars.add_weight = cbadd_weight.Checked;
 			
 			canclose = true;
-			this.Dispose();
+			this.Close();
 		}
 
 		void combo_t3_SelectedIndexChanged(object sender, EventArgs e)

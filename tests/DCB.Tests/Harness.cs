@@ -61,7 +61,9 @@ namespace DCB.Tests
                 catch (Exception e) { err = e; }
                 finally { done.Set(); }
             });
-            Assert.True(done.Wait(TimeSpan.FromMinutes(4)), "the program did not end");
+            Assert.True(done.Wait(TimeSpan.FromSeconds(90)), "the program did not end; open: " +
+                string.Join(" / ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text + " " + f.Tag)) +
+                "; messages: " + string.Join(" / ", app.Messages) + "; unexpected: " + string.Join(" / ", app.unexpected));
             if (err != null) ExceptionDispatchInfo.Capture(err).Throw();
             Assert.True(app.unexpected.Count == 0, "unexpected dialogs: " + string.Join(" / ", app.unexpected));
             return app;
@@ -99,6 +101,9 @@ namespace DCB.Tests
             {
                 if (f is Form1 || !f.Visible || f.Tag as string == "answered") continue;
                 f.Tag = "answered";
+                EventHandler hidden = null;   // a dialog shown again (file dialogs are) is a new question
+                hidden = (s, e) => { if (!f.Visible) { f.Tag = null; f.VisibleChanged -= hidden; } };
+                f.VisibleChanged += hidden;
                 string text = (f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string) ?? "";
                 if (text != "") Messages.Add(f.Text + " | " + text);
                 // a dialog opened by this answer is answered by a watcher of its own

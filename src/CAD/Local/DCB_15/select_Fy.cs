@@ -22,7 +22,7 @@ namespace DCB {
         private void btcancel_Click(object sender, EventArgs e) {
             GVars.comments = "cancel";
             canclose = true;
-            this.Dispose();
+            this.Close();
         }
 
         private void check_flag(object sender, FormClosingEventArgs e) {
@@ -47,7 +47,7 @@ namespace DCB {
         private void btgo_Click(object sender, EventArgs e) {
             GVars.comments = acier;
             canclose = true;
-            this.Dispose();
+            this.Close();
         }
 
         private void select_Fy_Load(object sender, EventArgs e) {
