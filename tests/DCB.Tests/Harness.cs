@@ -35,6 +35,7 @@ namespace DCB.Tests
         public readonly List<string> Messages = new List<string>();
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly List<string> unexpected = new List<string>();
+        Exception failed;
 
         /// <summary>Clears what one run of the program leaves in memory, as a new process would have it.</summary>
         public static void Fresh()
@@ -65,6 +66,7 @@ namespace DCB.Tests
                 string.Join(" / ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text + " " + f.Tag)) +
                 "; messages: " + string.Join(" / ", app.Messages) + "; unexpected: " + string.Join(" / ", app.unexpected));
             if (err != null) ExceptionDispatchInfo.Capture(err).Throw();
+            if (app.failed != null) ExceptionDispatchInfo.Capture(app.failed).Throw();
             Assert.True(app.unexpected.Count == 0, "unexpected dialogs: " + string.Join(" / ", app.unexpected));
             return app;
         }
@@ -110,7 +112,11 @@ namespace DCB.Tests
                 var nested = new System.Windows.Forms.Timer { Interval = 40 };
                 nested.Tick += (s, e) => Watch();
                 nested.Start();
-                if (answers.Count > 0) answers.Dequeue()(f);
+                if (answers.Count > 0)
+                {
+                    try { answers.Dequeue()(f); }
+                    catch (Exception e) { failed = failed ?? e; f.Close(); }
+                }
                 else if (text != "" && AnswerOk) Click(f, "OK");
                 else
                 {
