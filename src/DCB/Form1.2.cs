@@ -287,7 +287,7 @@ namespace DCB
                         GVars.puntos[y, 1] = System.Math.Round((double)vx, 2);
                         GVars.puntos[y, 2] = System.Math.Round((double)mx, 2);
 
-                        if (y < (GVars.nrows - 1)) y++;
+                        y++;
 
                         i = (float)(i + 0.051f);
                         if (System.Math.Round((double)i, 2) >= System.Math.Round((double)lt, 2)) i = (float)lt;
@@ -301,7 +301,7 @@ namespace DCB
                     {
                         using (System.IO.TextWriter tw = System.IO.File.CreateText(filnam))
                         {
-                            for (int j = 0; j < GVars.nrows; j++)
+                            for (int j = 0; j < y; j++)
                             {
                                 dummy = string.Format("{0:#00.00}", (double)GVars.puntos[j, 0]) + ", ";
                                 dummy = dummy + string.Format("{0:#00.00}", (double)GVars.puntos[j, 1]) + ",";

@@ -159,10 +159,10 @@ namespace DCB.Tests
             });
             Assert.EndsWith(".csv", Form1.filnam);
             string[] rows = File.ReadAllLines(Form1.filnam);
-            Assert.Equal((int)(10 / 0.051) + 2, rows.Length);
+            Assert.Equal(197, rows.Length);
             Assert.Equal("00.00, 10.00,00.00", rows[0]);
             Assert.Equal("00.05, 09.90,00.51", rows[1]);
-            Assert.StartsWith("10.00,", rows[rows.Length - 1]);
+            Assert.Equal("10.00, 00.00,00.00", rows[rows.Length - 1]);
         }
 
         [Fact]
