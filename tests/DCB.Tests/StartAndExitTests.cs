@@ -61,6 +61,19 @@ namespace DCB.Tests
                 Assert.True(a.Main.IsDisposed);
             });
             Assert.Contains("07 Save settings on exit = yes", File.ReadAllText(App.SettingsFile));
+
+            File.Delete(App.SettingsFile);
+            App.Run(a =>
+            {
+                a.Licensed();
+                a.Menu("msaveset");
+                a.Menu("mfade");
+                a.Click("btquit");
+                var end = System.DateTime.Now.AddSeconds(20);
+                while (!a.Main.IsDisposed && System.DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Assert.True(a.Main.IsDisposed, "the window faded out and closed");
+            });
+            Assert.Contains("23 Use fade effects = yes", File.ReadAllText(App.SettingsFile));
         }
 
         [Fact]
