@@ -38,7 +38,7 @@ namespace DCB
                 {
                     GVars.comments = operation;
                     Results z = new Results();
-                    z.ShowDialog();
+                    z.ShowDialog(); z.Dispose();
                 }
             }
             else

@@ -1081,7 +1081,7 @@ namespace DCB
 		private void btgraph_Click(object sender, System.EventArgs e)
 		{
 			Diagrams dia = new Diagrams();
-			dia.ShowDialog();
+			dia.ShowDialog(); dia.Dispose();
 		}
 		
 		private void compute_reactions()

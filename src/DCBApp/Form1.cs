@@ -448,7 +448,7 @@ namespace DCB
 
                 GVars.comments = mysettings;
                 Registration win = new Registration();			// the second sentence in the process : Registration
-                win.ShowDialog();
+                win.ShowDialog(); win.Dispose();
                 if (GVars.comments == "No admin")
                 {
                     canclose = true;
@@ -596,7 +596,7 @@ namespace DCB
 			if (!permit)
 			{
 				passport win = new passport();
-				win.ShowDialog();
+				win.ShowDialog(); win.Dispose();
 				if (GVars.comments == "Password Wrong")
 				{
 					MessageBox.Show("The password you've supplied is not a valid\r\nPelleTra Systems authorized developer!" +
@@ -625,7 +625,7 @@ namespace DCB
 				}
 			}
             PNotes news = new PNotes();
-            news.ShowDialog();
+            news.ShowDialog(); news.Dispose();
         }
 
         private void mchecky_Click(object sender, System.EventArgs e)
@@ -738,7 +738,7 @@ namespace DCB
         private void mabout_Click(object sender, System.EventArgs e)
         {
             About win = new About();
-            win.ShowDialog();
+            win.ShowDialog(); win.Dispose();
         }
 
 		private void madvanced_Click(object sender, System.EventArgs e)
@@ -747,7 +747,7 @@ namespace DCB
 			int insec;
 			ihlf = GVars.HLF; ilrf = GVars.LRF; isrf = GVars.SRF; insec = GVars.nsec;
 			Advanced win = new Advanced();
-			win.ShowDialog();
+			win.ShowDialog(); win.Dispose();
 			if(GVars.comments != "cancel" & GVars.comments != "" & warn)
 			{
 				dummy = "";
@@ -780,7 +780,7 @@ namespace DCB
         private void mabout_soft_Click(object sender, System.EventArgs e)
         {
             About_software win = new About_software();
-            win.ShowDialog();
+            win.ShowDialog(); win.Dispose();
         }
 
 		private void mhowto_Click(object sender, System.EventArgs e)
@@ -829,7 +829,7 @@ namespace DCB
             if (restricted(mfy)) return;
             GVars.comments = "cancel";
             select_Fy win = new select_Fy();
-            win.ShowDialog();
+            win.ShowDialog(); win.Dispose();
             if (GVars.comments == "cancel") return;
             GVars.acier = GVars.comments;
             if (GVars.sys_units == "metric") GVars.fy = GVars.acier == "A50" ? 3518.51 : 2533.33;
@@ -842,7 +842,7 @@ namespace DCB
             if (restricted(mmyf)) return;
             GVars.comments = "cancel";
             change_myf win = new change_myf();
-            win.ShowDialog();
+            win.ShowDialog(); win.Dispose();
             if (GVars.comments == "cancel") return;
             myf = Convert.ToDouble(GVars.comments);
             GVars.My_factor = myf;
@@ -853,7 +853,7 @@ namespace DCB
         {
             if (restricted(mdfactor)) return;
             deflection_factor win = new deflection_factor();
-            win.ShowDialog();
+            win.ShowDialog(); win.Dispose();
             def_fac = GVars.dfact;
             mdfactor.Text = "Deflection factor = " + string.Format(nz, def_fac) + "  (L/" + def_fac.ToString() + ")";
         }
@@ -881,7 +881,7 @@ namespace DCB
         private void btdefine_Click(object sender, System.EventArgs e)
         {
             BOX win = new BOX();
-            win.ShowDialog();
+            win.ShowDialog(); win.Dispose();
             check_data();
         }
 

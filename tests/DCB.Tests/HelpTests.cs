@@ -52,8 +52,10 @@ namespace DCB.Tests
             string soft = null, tables = null;
             App.Run(a =>
             {
-                a.Then(f => { soft = App.Get<RichTextBox>(f, "memo").Text; App.Click(f, "Close"); });
+                Form shown = null;
+                a.Then(f => { shown = f; soft = App.Get<RichTextBox>(f, "memo").Text; App.Click(f, "Close"); });
                 a.Menu("mabout_soft");
+                Assert.True(shown.IsDisposed);
                 a.Then(f => { tables = App.Get<RichTextBox>(f, "memo").Text; App.Click(f, "Save"); App.Click(f, "Close"); }).Then("OK");
                 a.Menu("mabout");
                 Assert.True(a.Said("Saving results not allowed"));
