@@ -519,7 +519,7 @@ namespace DCB
                 }
 			}
 
-			if (GVars.bsf < 1)
+			if (GVars.design_option == "BOX" & GVars.bsf < 1)
 				memo.AppendText("\r\n" + "  Warning : the section you're using for this beam, HAS NOT enough mechanical" + "\r\n" + "            properties to take the imposed loads!" + "\r\n");
 		}
 

@@ -651,7 +651,7 @@ namespace DCB
 		{
             if (operation == "REVISE") return;
 			operation = "REVISE"; 
-			mdesign.Checked = false; mdesign.Enabled = false;
+			mdesign.Checked = false; GVars.design = false; mdesign.Enabled = false;
 			mdeflect.Enabled = true; minvestigate.Checked = true;
 			manalysis.Checked = false; cprofiles.Visible = true;
 			cprofiles.Items.Clear();
@@ -910,7 +910,6 @@ namespace DCB
         private void note_on(object sender, System.EventArgs e)
         {
             if (!GVars.help_text) return;
-            Control c = (Control)sender;
             if (sender == tbL) lblnote.Text = "Total length L of the beam" + GVars.major_length_units;
             if (sender == tbd1) lblnote.Text = "Overhang d1, from left end\r\nto support A" + GVars.major_length_units;
             if (sender == tbd2) lblnote.Text = "Overhang d2, from right end\r\nto support B" + GVars.major_length_units;
@@ -924,7 +923,6 @@ namespace DCB
             if (sender == lblrb) lblnote.Text = "Reaction By at support B" + GVars.major_load_units;
             if (sender == lblvm) lblnote.Text = "Maximum shearing" + GVars.major_load_units;
             if (sender == lblmm) lblnote.Text = "Maximum moment" + GVars.major_moment_units;
-            lblnote.Location = new Point(c.Left + c.Width + 3, c.Top - 8);
             lblnote.Visible = true;
             lblnote.BringToFront();
         }

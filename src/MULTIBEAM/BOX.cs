@@ -435,6 +435,7 @@ namespace DCB
 			GVars.sel_profile[14] = "0";
 			GVars.sel_profile[15] = string.Format(numf, th2);
 			GVars.sel_profile[16] = string.Format(numf, th1);
+			for (int i = 17; i <= 20; i++) GVars.sel_profile[i] = "0";
 
 			GVars.th1 = th1;
 			GVars.th2 = th2;

@@ -39,6 +39,7 @@ namespace DCB.Tests
                 Assert.Contains("IPR notation = IPR", report);
                 Assert.Contains("Ix = ", report);
                 Assert.Contains("Watch for deflections", report);
+                Assert.DoesNotContain("HAS NOT enough mechanical", report);
             });
         }
 
@@ -48,6 +49,12 @@ namespace DCB.Tests
             App.Run(a =>
             {
                 a.Menu("mdesign");
+                a.Menu("mdeflect");
+                a.Type("tbL", "6", "tbd1", "0", "tbd2", "0", "tbw", "1.5");
+                a.Click("btgo");
+                Assert.Equal("W10X26", GVars.sel_profile[1]);
+                a.Click("btreset");
+                a.Menu("mdeflect");
                 a.Menu("mdobox");
                 Assert.True(a.Get<Button>("btdefine").Visible);
                 a.Then(f =>
@@ -73,6 +80,8 @@ namespace DCB.Tests
                 string report = Report(a);
                 Assert.Contains("Steel Boxed section properties", report);
                 Assert.Contains("BOX 60x30", report);
+                Assert.Contains("Ϭmax = N/A", report);
+                Assert.Contains("Deflection = N/A", report);
             });
         }
 
@@ -117,7 +126,10 @@ namespace DCB.Tests
         {
             App.Run(a =>
             {
+                a.Menu("mdesign");
                 string report = Investigate(a, "W16X57");
+                Assert.DoesNotContain("Design the beam to steel", report);
+                Assert.Contains("Task completed", report);
                 Assert.Contains("W16X57 COMPLIES with required Sx", report);
                 Assert.Contains("Scenario 1 : Increasing applied loading", report);
                 Assert.Contains("uniform load that can make W16X57 FAIL", report);

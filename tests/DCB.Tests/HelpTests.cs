@@ -215,6 +215,7 @@ namespace DCB.Tests
                 a.Invoke("note_on", a.Box("tbL"), EventArgs.Empty);
                 Assert.True(note.Visible);
                 Assert.Equal("Total length L of the beam Mts", note.Text);
+                Assert.True(a.Main.ClientRectangle.Contains(note.Bounds), "hint cut off at " + note.Bounds);
                 a.Invoke("note_off", a.Box("tbL"), EventArgs.Empty);
                 Assert.False(note.Visible);
 
