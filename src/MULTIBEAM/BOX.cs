@@ -179,7 +179,7 @@ namespace DCB
 			double y3 = th3 / 2.0;
 			
 			double mt = a1 * y1;
-			mt += 2 * (a2 * y2);
+			mt += a2 * y2;
 			mt += a3 * y3;
 			
 			yt = mt / sa;
@@ -385,9 +385,10 @@ namespace DCB
 			double li2 = da * da * a1;
 			double IG1 = li1 + li2;
 			double li3 = th2 * Math.Pow(wl, 3) / 12.0;		// webs
-			double IG2 = li3 * 2;			
+			double dw = th3 + (wl / 2.0) - yt;	// webs to centroid
+			double IG2 = (li3 * 2) + (dw * dw * a2);			
 			double li4 = bx * Math.Pow(th3, 3) / 12.0;
-			double IG3 = li4;
+			double IG3 = li4 + (db * db * a3);
 			
 			Ix = IG1 + IG2 + IG3;
 
@@ -395,7 +396,7 @@ namespace DCB
 			double lj1 = th1 * Math.Pow(bx, 3) / 12.0;
 			
 			double lj3 = wl * Math.Pow(th2, 3) / 12.0;
-			double lj4 = dbx * dbx * a2;
+			double lj4 = dbx * dbx * (a2 / 2.0);
 			double JG2 = lj3 + lj4;
 			
 			double lj5 = th3 * Math.Pow(bx, 3) / 12.0;

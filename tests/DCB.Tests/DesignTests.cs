@@ -70,6 +70,7 @@ namespace DCB.Tests
                 Assert.Equal(60, GVars.d);
                 Assert.Equal(1.27, GVars.th1);
                 Assert.Equal(1.27, GVars.th3);
+                Assert.Equal("100,041.27", GVars.sel_profile[6]);
                 a.Type("tbL", "8.5", "tbd1", "0", "tbd2", "0", "tbw", "2.25");
                 Assert.True(a.Get<Button>("btgo").Enabled);
                 a.Then("OK");
