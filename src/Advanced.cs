@@ -232,7 +232,6 @@ namespace DCB {
                 check_data();
                 return;
             }
-            if (tbhlf.TextLength != 0) check_data();
             try {
                 hlf = Convert.ToDouble(tbhlf.Text);
             }
@@ -241,13 +240,13 @@ namespace DCB {
                 tbhlf.Text = "";
                 tbhlf.Focus();
             }
+            if (tbhlf.TextLength != 0) check_data();
             hl_meaning.Text = "( " + string.Format(perf, hlf - 1.0) + " )";
         }
 
         private void tbns_TextChanged(object sender, EventArgs e) {
             if (arranque) return;
             if (tbns.Text == "") { check_data(); return; }
-            if (tbns.TextLength != 0) check_data();
             try {
                 ns = Convert.ToInt16(tbns.Text);
             }
@@ -256,6 +255,7 @@ namespace DCB {
                 tbns.Text = "";
                 tbns.Focus();
             }
+            if (tbns.TextLength != 0) check_data();
         }
 
         private void tblrf_TextChanged(object sender, EventArgs e) {
@@ -265,7 +265,6 @@ namespace DCB {
                 check_data();
                 return;
             }
-            if (tblrf.TextLength != 0) check_data();
             try {
                 lrf = Convert.ToDouble(tblrf.Text);
             }
@@ -274,6 +273,7 @@ namespace DCB {
                 tblrf.Text = "";
                 tblrf.Focus();
             }
+            if (tblrf.TextLength != 0) check_data();
             lr_meaning.Text = "( " + string.Format(perf, lrf - 1.0) + " )";
         }
 
@@ -284,7 +284,6 @@ namespace DCB {
                 check_data();
                 return;
             }
-            if (tbsrf.TextLength != 0) check_data();
             try {
                 srf = Convert.ToDouble(tbsrf.Text);
             }
@@ -293,6 +292,7 @@ namespace DCB {
                 tbsrf.Text = "";
                 tbsrf.Focus();
             }
+            if (tbsrf.TextLength != 0) check_data();
             sr_meaning.Text = "( " + string.Format(perf, srf - 1.0) + " )";
         }
 

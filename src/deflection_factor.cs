@@ -184,7 +184,7 @@ namespace DCB
             if (f != 360 && f != 240 && f != 120)
              {
                 rbuser.Checked = true;
-                tbuser.Text = string.Format(nz,f);
+                tbuser.Text = string.Format(nz,GVars.dfact);
             }
             else
             {

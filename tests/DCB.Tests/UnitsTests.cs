@@ -110,6 +110,18 @@ namespace DCB.Tests
                 a.Type("tbL", "10", "tbd1", "0", "tbd2", "0", "tbw", "2");
                 a.Click("btgo");
                 Assert.Equal(1000.0 / 300, GVars.dmax, 6);
+                // opened again, the dialog shows the factor in use
+                string shown = null, deflection = null;
+                a.Then(f =>
+                {
+                    shown = App.Get<TextBox>(f, "tbuser").Text;
+                    deflection = App.Get<Label>(f, "lbldef").Text;
+                    App.Get<Button>(f, "btcancel").PerformClick();
+                });
+                a.Menu("mdfactor");
+                Assert.Equal("300", shown);
+                Assert.Equal("3.33", deflection);
+                Assert.Equal(300, GVars.dfact);
             });
         }
 
@@ -131,8 +143,11 @@ namespace DCB.Tests
                 Assert.True(a.Said("changing the number of sections is ONLY"));
 
                 a.Licensed();
+                bool oneChange = false;
                 a.Then(f =>
                 {
+                    App.Get<TextBox>(f, "tbhlf").Text = "1.4";
+                    oneChange = App.Get<Button>(f, "btdone").Enabled;
                     App.Get<TextBox>(f, "tbns").Text = "12";
                     App.Get<TextBox>(f, "tbhlf").Text = "2.5";
                     App.Get<Button>(f, "btdone").PerformClick();
@@ -140,6 +155,7 @@ namespace DCB.Tests
                     App.Get<Button>(f, "btdone").PerformClick();
                 }).Then("OK").Then("OK");
                 a.Menu("mnsec");
+                Assert.True(oneChange);
                 Assert.True(a.Said("it should be between 1.15 and 2.0"));
                 Assert.True(a.Said("Higher limit factor changed from 1.30 to 1.50"));
                 Assert.True(a.Said("No. of sections changed from 5 to 12"));
