@@ -536,6 +536,7 @@ namespace DCB
 
 			if(tbp1.Text=="")
 			{
+				p1 = 0;
 				check_data();
 			}
 			else
@@ -613,6 +614,7 @@ namespace DCB
 
 			if(tbp2.Text=="")
 			{
+				p2 = 0;
 				check_data();
 			}
 			else

@@ -18,6 +18,8 @@ namespace DCB.Tests
             App.Run(a =>
             {
                 Beam(a, "10", "2");
+                // point loads typed, then cleared again, take no part
+                a.Type("tbp1", "3", "tbx1", "4", "tbp2", "2", "tbx2", "3", "tbp1", "", "tbx1", "", "tbp2", "", "tbx2", "");
                 Assert.True(a.Get<Button>("btgo").Enabled);
                 a.Click("btgo");
                 Assert.Equal("10.00", a.Label("lblra"));
