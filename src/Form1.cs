@@ -584,7 +584,7 @@ namespace DCB
                             for (int x = 1; x < cols; x++) temp2 += "table[" + i.ToString() + "," + x.ToString() + "] = " + utable[i, x] + "\r\n";
                             MessageBox.Show(temp2, "Checking critical values...", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                         }
-                        errors.Add("\u2022 Line " + i.ToString() + " has some unusable or corrupted values!"); break;
+                        errors.Add("\u2022 Line " + i.ToString() + " has some unusable or corrupted values!"); fix = false; nolimiter = false; break;
                     }
 
                     if (cols < 10)
@@ -600,6 +600,7 @@ namespace DCB
                         }
                     }
                 }
+                if (k <= cols) continue;    // a corrupted line has no weight to check
                 if (GVars.sys_units == "imperial") dumm = Convert.ToDouble(utable[i, 5]) * 12.0 * steel_density;
                 else dumm = Convert.ToDouble(utable[i, 5]) * 100.0 * steel_density;
                 dumm = Math.Abs(dumm - Convert.ToDouble(utable[i, 4]));

@@ -207,6 +207,11 @@ namespace DCB.Tests
                 "",
                 "W16X36, 40.3, 17.8, 53.6, 68.4, 18688, 928, 16.5, 1050",
                 "END");
+            string corrupt = Table("corrupt.txt",
+                "STEEL GRADE A36  KG/CM² = 2530",
+                "W12X26, 31, 16.5, 38.7, 49.4, 8491, 547, 1x3.1, 609",
+                "W12X72, 31.3, 30.6, 1o7, 136, 24849, 1596, 13.5, 1776",
+                "END");
             string endless = Table("endless.txt",
                 "STEEL GRADE A50  KSI = 50",
                 "W12X26, 12.2, 6.49, 26, 7.65, 204, 33.4, 5.17, 37.2");
@@ -229,6 +234,14 @@ namespace DCB.Tests
                 Assert.True(a.Said("that\r\nfile was discarded"));
                 Assert.False(Form1.ext_table);
                 Assert.Equal("", GVars.uptable);
+
+                a.Messages.Clear();
+                a.Then(App.Pick(corrupt));
+                a.Menu("mloadut");
+                Assert.True(a.Said("Line 1 has some unusable or corrupted values"));
+                Assert.True(a.Said("Line 2 has some unusable or corrupted values"));
+                Assert.True(a.Said("that\r\nfile was discarded"));
+                Assert.False(Form1.ext_table);
 
                 a.Messages.Clear();
                 a.Then(App.Pick(endless));
