@@ -155,20 +155,20 @@ namespace DCB
 						t3 = t1;
 					else
 						t3 = get_imperial(GVars.th3);
-					if (units == "metric")
+					double k = 10;	// thicknesses are kept in cm
+					string f = "{0:##.#}mm thick";
+					if (units != "metric") { k = 1 / 2.54; f = "{0:#0.###}in thick"; }
+					double a = GVars.th1 * k;
+					double b = GVars.th2 * k;
+					double c = GVars.th3 * k;
+					if (GVars.th1 == GVars.th3)
+						s += "      Top and Bottom plates are " + String.Format(f, a) + t1 + "\r\n";
+					else
 					{
-						double a = GVars.th1 * 10;
-						double b = GVars.th2 * 10;
-						double c = GVars.th3 * 10;
-						if (GVars.th1 == GVars.th3)
-							s += "      Top and Bottom plates are " + String.Format("{0:##.#}", a) + "mm thick" + t1 + "\r\n";
-						else
-						{
-							s += "      Top flange plates is " + String.Format("{0:##.#}", a) + "mm thick" + t1 + "\r\n";
-							s += "      Bottom flange plate is " + String.Format("{0:##.#}", c) + "mm thick" + t3 + "\r\n";
-						}
-						s += "      Lateral plates are " + String.Format("{0:##.#}", b) + "mm thick" + t2 + "\r\n";
+						s += "      Top flange plates is " + String.Format(f, a) + t1 + "\r\n";
+						s += "      Bottom flange plate is " + String.Format(f, c) + t3 + "\r\n";
 					}
+					s += "      Lateral plates are " + String.Format(f, b) + t2 + "\r\n";
 				}
 				if (GVars.design_option == "H")
 				{
@@ -533,6 +533,7 @@ namespace DCB
 			Results.abeep = GVars.allow_beep;
 			Results.testing = GVars.running_tests;
 			Results.akey = GVars.master;
+			Results.units = GVars.sys_units;
 			Results.arranque = true;
 			
 			if (!GVars.skip)

@@ -257,6 +257,7 @@ namespace DCB
 				combo_t3.Text = "  select";
 				combo_t3.Focus();
 			}
+			check_data();
 		}
 
 		void comboFy_SelectedIndexChanged(object sender, EventArgs e)
@@ -409,7 +410,7 @@ namespace DCB
 			else
 				c_cx = db + (th3 / 2.0);
 			
-			c_cy = dbx;
+			c_cy = dbx + (th2 / 2.0);
 
 			// computes section modulus
 			sx = Math.Round(Ix / c_cx, 2);
@@ -438,9 +439,10 @@ namespace DCB
 			GVars.sel_profile[16] = string.Format(numf, th1);
 			for (int i = 17; i <= 20; i++) GVars.sel_profile[i] = "0";
 
-			GVars.th1 = th1;
-			GVars.th2 = th2;
-			GVars.th3 = th3;
+			double cm = (units == "metric") ? 1.0 : 2.54;	// thicknesses are kept in cm
+			GVars.th1 = Math.Round(th1 * cm, 3);
+			GVars.th2 = Math.Round(th2 * cm, 3);
+			GVars.th3 = Math.Round(th3 * cm, 3);
 			GVars.d = d;
 			GVars.bx = bx;
 			GVars.add_weight = cbadd_weight.Checked;
@@ -577,12 +579,12 @@ namespace DCB
 			else
 				combo_t1.Text = "  select";
 				
-			if (th1 != th3)
+			if (GVars.th1 != GVars.th3)
 			{
 				cbplates.Checked = false;
-				if (th3 > 0)
+				if (GVars.th3 > 0)
 				{
-					int k = get_index(string.Format(CultureInfo.InvariantCulture, "{0:#0.###}", th3));
+					int k = get_index(string.Format(CultureInfo.InvariantCulture, "{0:#0.###}", GVars.th3));
 					combo_t3.SelectedIndex = k;
 				}
 				else
@@ -644,7 +646,7 @@ namespace DCB
 		/// welded plate members)
 		/// </summary>
 		/// <param name="N">selected index</param>
-		/// <returns>a string with a valid number of the available ones in the list</returns>
+		/// <returns>a string with a valid number of the available ones in the list, in cm or in inches as the units are</returns>
 		private string get_thickness(int N)
 		{
 			string t = "";
@@ -708,6 +710,8 @@ namespace DCB
 					t = "7.62";
 					break;
 			}
+			if (units != "metric")	// in inches
+				t = (Convert.ToDouble(t, CultureInfo.InvariantCulture) / 2.54).ToString("R", CultureInfo.InvariantCulture);
 			return t;
 		}
 

@@ -57,20 +57,15 @@ namespace DCB.Tests
                 a.Menu("mdeflect");
                 a.Menu("mdobox");
                 Assert.True(a.Get<Button>("btdefine").Visible);
-                a.Then(f =>
-                {
-                    App.Get<TextBox>(f, "tbd").Text = "60";
-                    App.Get<TextBox>(f, "tbbx").Text = "30";
-                    App.Get<ComboBox>(f, "combo_t1").SelectedIndex = 4;
-                    App.Get<ComboBox>(f, "combo_t2").SelectedIndex = 2;
-                    App.Get<Button>(f, "btsave").PerformClick();
-                });
+                a.Then(f => Define(f, "60", "30", 4, 2, 8, true));   // a bottom plate picked, then the plates made equal again
                 a.Click("btdefine");
                 Assert.Equal("BOX 60x30", GVars.sel_profile[1]);
                 Assert.Equal(60, GVars.d);
                 Assert.Equal(1.27, GVars.th1);
                 Assert.Equal(1.27, GVars.th3);
+                Assert.Equal("190.58", GVars.sel_profile[5]);
                 Assert.Equal("100,041.27", GVars.sel_profile[6]);
+                Assert.Equal("1,921.34", GVars.sel_profile[11]);   // Iy over half the width
                 a.Type("tbL", "8.5", "tbd1", "0", "tbd2", "0", "tbw", "2.25");
                 Assert.True(a.Get<Button>("btgo").Enabled);
                 a.Then("OK");
@@ -83,7 +78,50 @@ namespace DCB.Tests
                 Assert.Contains("BOX 60x30", report);
                 Assert.Contains("Ϭmax = N/A", report);
                 Assert.Contains("Deflection = N/A", report);
+                Assert.Contains("Top and Bottom plates are 12.7mm thick (1/2\")", report);
+
+                // in imperial units the plates are inches; a bottom plate of its own is shown again when the box is opened once more
+                a.Click("btreset");
+                a.Licensed();
+                a.Then("OK");
+                a.Menu("mimperial");
+                a.Then(f => Define(f, "24", "12", 3, 2, 4, false));
+                a.Click("btdefine");
+                bool equal = true; int bottom = -1;
+                a.Then(f =>
+                {
+                    equal = App.Get<CheckBox>(f, "cbplates").Checked;
+                    bottom = App.Get<ComboBox>(f, "combo_t3").SelectedIndex;
+                    App.Get<TextBox>(f, "tbbx").Text = "13";
+                    App.Get<Button>(f, "btsave").PerformClick();
+                });
+                a.Click("btdefine");
+                Assert.False(equal);
+                Assert.Equal(4, bottom);
+                Assert.Equal(1.27, GVars.th3);
+                Assert.Equal("30.22", GVars.sel_profile[5]);
+                Assert.Equal("102.75", GVars.sel_profile[4]);
+                a.Type("tbL", "20", "tbd1", "0", "tbd2", "0", "tbw", "1");
+                a.Then("OK");
+                a.Click("btgo");
+                report = Report(a);
+                Assert.Contains("Top flange plates is 0.438in thick (7/16\")", report);
+                Assert.Contains("Bottom flange plate is 0.5in thick (1/2\")", report);
+                Assert.Contains("Lateral plates are 0.375in thick (3/8\")", report);
             });
+        }
+
+        /// <summary>Fills the BOX dialog: depth, width, top and lateral plates, a bottom plate of its own, then equal plates or not; saves.</summary>
+        static void Define(Form box, string d, string bx, int top, int sides, int bottom, bool equal)
+        {
+            App.Get<TextBox>(box, "tbd").Text = d;
+            App.Get<TextBox>(box, "tbbx").Text = bx;
+            App.Get<ComboBox>(box, "combo_t1").SelectedIndex = top;
+            App.Get<ComboBox>(box, "combo_t2").SelectedIndex = sides;
+            App.Get<CheckBox>(box, "cbplates").Checked = false;
+            App.Get<ComboBox>(box, "combo_t3").SelectedIndex = bottom;
+            App.Get<CheckBox>(box, "cbplates").Checked = equal;
+            App.Get<Button>(box, "btsave").PerformClick();
         }
 
         [Fact]
