@@ -41,10 +41,10 @@ namespace DCB
 		//**********************************************************************
 		private void About_Load(object sender, System.EventArgs e)
 		{
-			lbltitle.Text="Multimodal Simple Beam analysis && design";
-			this.Text="DCB   Release 1.25";
-			lblver.Text="Release 1.25";
-			lblhm.Text="© 1994-2024 PelleTra Systems Inc.";
+			lbltitle.Text=GVars.title;
+			this.Text=GVars.sprgname + "   " + GVars.prgver;
+			lblver.Text=GVars.prgver;
+			lblhm.Text=GVars.oblazo;
 			} //End of About_Load
 
 		//**********************************************************************

@@ -34,9 +34,9 @@ namespace DCB
 		//**********************************************************************
 		private void About_software_Load(object sender, System.EventArgs e)
 		{
-			lbltitle.Text="Multimodal Simple Beam analysis && design";
-			lblver.Text="Release 1.25";
-			lblhm.Text="© 1994-2024 PelleTra Systems Inc.";
+			lbltitle.Text=GVars.title;
+			lblver.Text=GVars.prgver;
+			lblhm.Text=GVars.oblazo;
 
 			//informacion de programa y condiciones patrimoniales
 			permit=GVars.licensed;

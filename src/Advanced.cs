@@ -42,9 +42,9 @@ namespace DCB {
         }
 
         private void Advanced_Load(object sender, EventArgs e) {
-            lbltitle.Text = "Multimodal Simple Beam analysis && design";
-            lblver.Text = "Release 1.25";
-            lblhm.Text = "© 1994-2024 PelleTra Systems Inc.";
+            lbltitle.Text = GVars.title;
+            lblver.Text = GVars.prgver;
+            lblhm.Text = GVars.oblazo;
             
             permit = GVars.licensed;
             akey = GVars.master;
@@ -72,7 +72,7 @@ namespace DCB {
                 MessageBox.Show("The entered value for Higher Limit Factor is NOT" +
                                 "\r\n" + "a valid factor, it should be between 1.15 and 2.0",
                                 "Hey!! wake up!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                tbhlf.BackColor = Color.FromArgb(192, 255, 192);
+                tbhlf.BackColor = GVars.ltgreen;
                 tbhlf.Text = ""; tbhlf.Focus();
                 return;
             }
@@ -81,7 +81,7 @@ namespace DCB {
                 MessageBox.Show("The entered value for number of sections is NOT" +
                                 "\r\n" + "a valid integer, it should be between 3 and 25",
                                 "Hey!! wake up!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                tbns.BackColor = Color.FromArgb(192, 255, 192);
+                tbns.BackColor = GVars.ltgreen;
                 tbns.Text = ""; tbns.Focus();
                 return;
             }
@@ -90,7 +90,7 @@ namespace DCB {
                 MessageBox.Show("The entered value for Load Reduction Factor is NOT" +
                                 "\r\n" + "a valid factor, it should be between 1.02 and 1.25",
                                 "Hey!! wake up!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                tblrf.BackColor = Color.FromArgb(192, 255, 192);
+                tblrf.BackColor = GVars.ltgreen;
                 tblrf.Text = ""; tblrf.Focus();
                 return;
             }
@@ -99,7 +99,7 @@ namespace DCB {
                 MessageBox.Show("The entered value for Span Reduction Factor is NOT" +
                                 "\r\n" + "a valid factor, it should be between 1.02 and 1.25",
                                 "Hey!! wake up!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                tbsrf.BackColor = Color.FromArgb(192, 255, 192);
+                tbsrf.BackColor = GVars.ltgreen;
                 tbsrf.Text = ""; tbsrf.Focus();
                 return;
             }

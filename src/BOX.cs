@@ -469,9 +469,9 @@ namespace DCB
 		void BOX_Load(object sender, EventArgs e)
 		{
 			arranque = true;
-			lbltitle.Text = "Multimodal Simple Beam analysis && design";
-			this.Text = "DCB   Release 1.25";
-			lblhm.Text = "\u00A9 1994-2024 PelleTra Systems Inc.";
+			lbltitle.Text = GVars.title;
+			this.Text = GVars.sprgname + "   " + GVars.prgver;
+			lblhm.Text = GVars.oblazo;
 			tbd.Text = "";
 			tbbx.Text = "";
 			

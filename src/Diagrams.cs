@@ -122,8 +122,8 @@ namespace DCB {
 
         private void Diagrams_Load(object sender, EventArgs e) {
 
-            lblhm.Text = "© 1994-2024 PelleTra Systems Inc.";
-            lbltitle.Text = "Multimodal Simple Beam analysis && design";
+            lblhm.Text = GVars.oblazo;
+            lbltitle.Text = GVars.title;
             this.Text = "DCB".PadRight(6) + "Shear & Moment Grpahics";
 
             dashed_pen.DashPattern = dashed;

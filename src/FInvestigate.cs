@@ -20,8 +20,8 @@ namespace DCB {
             InitializeComponent();
         }
         private void FInvestigate_Load(object sender, EventArgs e) {
-            lbltitle.Text = "Multimodal Simple Beam analysis && design";
-            this.Text = "DCB   Release 1.25"; 
+            lbltitle.Text = GVars.title;
+            this.Text = GVars.sprgname + "   " + GVars.prgver; 
             lblhm.Text = "© 1994-2024 Example Software Ltd.";
             myf = GVars.My_factor; abeep = GVars.allow_beep;
             arranque = true;

@@ -286,7 +286,7 @@ namespace DCB
 				GVars.tdelay=250;
 
 				if(permit)
-					this.Text="DCB " + 1.25.ToString() + " Licensed to " + GVars.licensee;
+					this.Text="DCB " + GVars.internal_version.ToString() + " Licensed to " + GVars.licensee;
 				else
 					this.Text="DCB Ver 1.2.5   > UNLICENSED <";
 
@@ -297,7 +297,7 @@ namespace DCB
 				GVars.running_tests=true;
 				GVars.tdelay=750;
 				
-				this.Text="DCB " + 1.25.ToString() + "     < TESTING MODE ACTIVE >";
+				this.Text="DCB " + GVars.internal_version.ToString() + "     < TESTING MODE ACTIVE >";
 
 				metest.Text="&Exit Test mode";
 			}

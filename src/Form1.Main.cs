@@ -391,7 +391,7 @@ namespace DCB
             {
                 GVars.lictodisp = "Licensed to " + GVars.licensee;
                 GVars.encabezado[5] = "   " + GVars.lictodisp;
-                this.Text = "DCB " + 1.25.ToString() + " Licensed to " + GVars.licensee;
+                this.Text = "DCB " + GVars.internal_version.ToString() + " Licensed to " + GVars.licensee;
                 st4.Text = GVars.lictodisp;
                 minstall.Text = "&Uninstall DCBVer 1.2.5";
                 munlic.Enabled = true;
@@ -421,12 +421,12 @@ namespace DCB
             // this will uninstall the actual program registration
             if (permit)
             {
-                ans = MessageBox.Show("This procedure will UNINSTALL the software  DCB  " + string.Format(nf, 1.25) +
+                ans = MessageBox.Show("This procedure will UNINSTALL the software  DCB  " + string.Format(nf, GVars.internal_version) +
                     "\r\nfrom your system, after this, you'll be able to\r\ncontinue using the software but with limitations." +
                     "\r\n\nAre you sure you want to uninstall the software?", "Uninstalling DCB", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (ans == DialogResult.No) return;
 
-                ans = MessageBox.Show("Last chance, you're about to UNINSTALL  DCB  " + string.Format(nf, 1.25) +
+                ans = MessageBox.Show("Last chance, you're about to UNINSTALL  DCB  " + string.Format(nf, GVars.internal_version) +
                     "\r\nfrom your system, after this, you'll have serious\r\nlimitations when using the software." +
                     "\r\n\nDo you want to proceed to uninstall the software?", "Last Warning!",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
@@ -442,7 +442,7 @@ namespace DCB
                 // Installing a new license.
                 ans = MessageBox.Show("This procedure will Install the software DCB on this\r\n" +
                     "system and you'll need the license code or the license\r\nfile you received from PelleTra Systems Inc." +
-                    "\r\n\nClick OK when ready to or Cancel to exit this option.", "Installing  DCB  " + string.Format(nf, 1.25),
+                    "\r\n\nClick OK when ready to or Cancel to exit this option.", "Installing  DCB  " + string.Format(nf, GVars.internal_version),
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                 if (ans == DialogResult.Cancel) return;
 
@@ -467,7 +467,7 @@ namespace DCB
                     mfade.Enabled = true;
                     mshowa.Enabled = true;
                     munlic.Enabled = true;
-                    this.Text = "DCB " + 1.25.ToString() + " Licensed to " + GVars.licensee;
+                    this.Text = "DCB " + GVars.internal_version.ToString() + " Licensed to " + GVars.licensee;
                     st4.Font = new Font("Arial", 9, FontStyle.Regular);
                     st4.BackColor = bcolor;
                     st4.Text = GVars.lictodisp;
@@ -499,7 +499,7 @@ namespace DCB
             st4.BackColor = Color.Salmon;
             st4.Font = new Font("Arial", 10, FontStyle.Bold);
             st4.Text = "   ** UNREGISTERED COPY **   ";
-            minstall.Text = "&Install  DCB " + string.Format(nf, 1.25);
+            minstall.Text = "&Install  DCB " + string.Format(nf, GVars.internal_version);
             munlic.Enabled = GVars.licensed;
             this.Text = "DCB   Ver 1.2.5";
             this.Text = this.Text + "   > UNLICENSED <";

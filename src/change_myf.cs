@@ -93,15 +93,10 @@ namespace DCB
 /////+++++++++++++++
   private void change_myf_Load(object sender, EventArgs e)
   {
-    lbltitle.Text = "Multimodal Simple Beam analysis"
-                      + " && design";
-    this.Text = ("DCB" + "   " +
-                  "Release " +
-                   "1.25");
+    lbltitle.Text = GVars.title;
+    this.Text = GVars.sprgname + "   " + GVars.prgver;
 
-    lblhm.Text = "© 1994-" +
-                "2024" +
-                 " PelleTra Systems Inc.";
+    lblhm.Text = GVars.oblazo;
 
      mxunits.Text = GVars.major_moment_units;
      myunits.Text = GVars.major_moment_units;
@@ -114,8 +109,8 @@ namespace DCB
          }
          else
          {
-           tbf.BackColor = Color.FromArgb(192, 255, 192);
-           btgo.BackColor = Color.FromArgb(192, 255, 192);
+           tbf.BackColor = GVars.ltgreen;
+           btgo.BackColor = GVars.ltgreen;
          }
 
     f = GVars.My_factor*100.0;

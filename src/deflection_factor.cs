@@ -137,15 +137,10 @@ namespace DCB
   private void deflection_factor_Load(object sender, EventArgs e)
     {
       arranque = true;
-    lbltitle.Text = "Multimodal Simple Beam analysis"
-                      + " && design";
-    this.Text = ("DCB" + "   " +
-                  "Release " +
-                  "1.25");
+    lbltitle.Text = GVars.title;
+    this.Text = GVars.sprgname + "   " + GVars.prgver;
 
-    lblhm.Text = "© 1994-" +
-                 "2024" +
-                 " PelleTra Systems Inc.";
+    lblhm.Text = GVars.oblazo;
     lunits.Text = GVars.major_length_units;
     dunits.Text = GVars.minor_length_units;
     units = GVars.sys_units;
@@ -159,9 +154,9 @@ namespace DCB
          }
          else
          {
-           cbdef.BackColor  = Color.FromArgb(192, 255, 192);
-           btgo.BackColor   = Color.FromArgb(192, 255, 192);
-           tbuser.BackColor = Color.FromArgb(192, 255, 192);
+           cbdef.BackColor  = GVars.ltgreen;
+           btgo.BackColor   = GVars.ltgreen;
+           tbuser.BackColor = GVars.ltgreen;
          }
 
         if (GVars.m == 0.0)

@@ -51,9 +51,9 @@ namespace DCB {
         }
 
         private void select_Fy_Load(object sender, EventArgs e) {
-            lbltitle.Text = "Multimodal Simple Beam analysis && design";
-            this.Text = "DCB   Release 1.25";
-            lblhm.Text = "© 1994-2024 PelleTra Systems Inc.";
+            lbltitle.Text = GVars.title;
+            this.Text = GVars.sprgname + "   " + GVars.prgver;
+            lblhm.Text = GVars.oblazo;
 
             akey = GVars.master;
             units = GVars.sys_units;
@@ -82,8 +82,8 @@ namespace DCB {
                 btgo.BackColor = System.Drawing.Color.FromArgb(192, 255, 255);
             }
             else {
-                cbfy.BackColor = System.Drawing.Color.FromArgb(192, 255, 192);
-                btgo.BackColor = System.Drawing.Color.FromArgb(192, 255, 192);
+                cbfy.BackColor = GVars.ltgreen;
+                btgo.BackColor = GVars.ltgreen;
             }
         }
         #endregion        ---------------- end of code ------------------
