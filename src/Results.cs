@@ -116,33 +116,33 @@ namespace DCB
 			
 			memo.AppendText("\r\n");
 			memo.AppendText("+ User provided data :\r\n");
-			memo.AppendText("               Beam total length L = " + string.Format(Results.numf, GVars.lt) + GVars.major_length_units.ToString() + "\r\n");
+			memo.AppendText("               Beam total length L = " + string.Format(Results.numf, GVars.lt) + GVars.major_length_units + "\r\n");
 			if (GVars.d1 > 0)
-				memo.AppendText("   Distance from left to support A = " + string.Format(Results.numf, GVars.d1) + GVars.major_length_units.ToString() + "  (d1)\r\n");
+				memo.AppendText("   Distance from left to support A = " + string.Format(Results.numf, GVars.d1) + GVars.major_length_units + "  (d1)\r\n");
 			if (GVars.d2 > 0)
-				memo.AppendText("  Distance from right to support B = " + string.Format(Results.numf, GVars.d2) + GVars.major_length_units.ToString() + "  (d2)\r\n");
+				memo.AppendText("  Distance from right to support B = " + string.Format(Results.numf, GVars.d2) + GVars.major_length_units + "  (d2)\r\n");
 			if (GVars.d1 > 0 | GVars.d2 > 0)
-				memo.AppendText("         Length between supports m = " + string.Format(Results.numf, GVars.m) + GVars.major_length_units.ToString() + "\r\n");
+				memo.AppendText("         Length between supports m = " + string.Format(Results.numf, GVars.m) + GVars.major_length_units + "\r\n");
 			if (GVars.w > 0)
-				memo.AppendText("                    Uniform load w = " + string.Format(Results.numf, GVars.w) + GVars.major_uniform_units.ToString() + "\r\n");
+				memo.AppendText("                    Uniform load w = " + string.Format(Results.numf, GVars.w) + GVars.major_uniform_units + "\r\n");
 			if (GVars.add_weight)
-				memo.AppendText("    Uniform load includes self weight of the beam (" + GVars.sel_profile[4] + GVars.minor_uniform_units.ToString() + ")\r\n");
+				memo.AppendText("    Uniform load includes self weight of the beam (" + GVars.sel_profile[4] + GVars.minor_uniform_units + ")\r\n");
 			
 			if (GVars.p1 > 0)
 			{
-				memo.AppendText("                     Point load P1 = " + string.Format(Results.numf, GVars.p1) + GVars.major_load_units.ToString() + "\r\n");
-				memo.AppendText("     Distance from left to load P1 = " + string.Format(Results.numf, GVars.x1) + GVars.major_length_units.ToString() + "\r\n");
+				memo.AppendText("                     Point load P1 = " + string.Format(Results.numf, GVars.p1) + GVars.major_load_units + "\r\n");
+				memo.AppendText("     Distance from left to load P1 = " + string.Format(Results.numf, GVars.x1) + GVars.major_length_units + "\r\n");
 			}
 			if (GVars.p2 > 0)
 			{
-				memo.AppendText("                     Point load P2 = " + string.Format(Results.numf, GVars.p2) + GVars.major_load_units.ToString() + "\r\n");
-				memo.AppendText("    Distance from right to load P2 = " + string.Format(Results.numf, GVars.x2) + GVars.major_length_units.ToString() + "\r\n");
+				memo.AppendText("                     Point load P2 = " + string.Format(Results.numf, GVars.p2) + GVars.major_load_units + "\r\n");
+				memo.AppendText("    Distance from right to load P2 = " + string.Format(Results.numf, GVars.x2) + GVars.major_length_units + "\r\n");
 			}
 
 			//Detalles del perfil seleccionado...
 			if (GVars.design_option != "TABLE")
 			{
-				s = "    Beam is a " + GVars.sel_profile[2] + "x" + GVars.sel_profile[3] + GVars.minor_length_units.ToString() + "";
+				s = "    Beam is a " + GVars.sel_profile[2] + "x" + GVars.sel_profile[3] + GVars.minor_length_units;
 				if (GVars.design_option == "BOX")
 				{
 					s = "\r\n" + s;
@@ -176,7 +176,7 @@ namespace DCB
 				}
 				if (GVars.design_option == "CONCRETE")
 				{
-					s = s + " reinforced concrete section f'c = " + GVars.fc + GVars.minor_stress_units.ToString();
+					s = s + " reinforced concrete section f'c = " + GVars.fc + GVars.minor_stress_units;
 				}
 				s += "\n";
 				memo.AppendText(s);
@@ -214,7 +214,7 @@ namespace DCB
 				if (GVars.use_upt)
 				{
 					plu = "    [data table = " + Path.GetFileNameWithoutExtension(GVars.uptable);
-					s = "    [Elements in above table have Fy = " + string.Format(Results.numf, GVars.UPT_Fy) + GVars.minor_stress_units.ToString();
+					s = "    [Elements in above table have Fy = " + string.Format(Results.numf, GVars.UPT_Fy) + GVars.minor_stress_units;
 					int i1 = plu.Length; int i2 = s.Length;
 					if (i1 > i2)
 					{
@@ -271,7 +271,7 @@ namespace DCB
 			if (Math.Abs(GVars.dist_m - GVars.dist_b) <= 0.01)
 				memo.AppendText("  Above maximum moment Mx is located @ support B\r\n");
 			else
-				memo.AppendText("  Above maximum moment Mx is located @ " + string.Format(Results.numf, GVars.loc_vz) + GVars.major_length_units.ToString() + "\r\n");
+				memo.AppendText("  Above maximum moment Mx is located @ " + string.Format(Results.numf, GVars.loc_vz) + GVars.major_length_units + "\r\n");
 			if (GVars.checky)
 			{
 				memo.AppendText("  My factor = " + string.Format(Results.perf, myf) + " of maximum Mx\r\n");
@@ -287,7 +287,7 @@ namespace DCB
 			}
 			
 			memo.AppendText("\r\n");
-			memo.AppendText("  Maximum shearing found = " + string.Format(Results.numf, GVars.vmax) + GVars.major_load_units.ToString() + "\r\n");
+			memo.AppendText("  Maximum shearing found = " + string.Format(Results.numf, GVars.vmax) + GVars.major_load_units + "\r\n");
 			if ((GVars.dist_v == 0) | (GVars.dist_v == GVars.lt))
 			{
 				if ((GVars.d1 == 0) & (GVars.d2 == 0))
@@ -300,7 +300,7 @@ namespace DCB
 				if (GVars.dist_v == GVars.dist_b)
 					memo.AppendText("  Above maximum shearing is located @ support B\r\n");
 				else
-					memo.AppendText("  Above maximum shearing is located @ " + string.Format(Results.numf, GVars.dist_v) + GVars.major_length_units.ToString() + "\r\n");
+					memo.AppendText("  Above maximum shearing is located @ " + string.Format(Results.numf, GVars.dist_v) + GVars.major_length_units + "\r\n");
 			}
 			
 			//Exporta detalle del análisis, solo si no se ha marcado la opcion "skip"...
@@ -311,7 +311,7 @@ namespace DCB
 				memo.AppendText("    Pos X      Vx (" + GVars.major_load_units.Trim() + ")      Mx (" + GVars.major_moment_units.Trim() + ")\r\n");
 				memo.AppendText("  ----------------------------------------\r\n");
 				string s1 = "";
-				for (int i = 0, loopTo0 = GVars.sections.GetLength(0) - 1; i <= loopTo0; i++)
+				for (int i = 0; i < GVars.sections.GetLength(0); i++)
 				{
 					s = string.Format(Results.numf, GVars.sections[i, 0]);
 					s1 = s.PadLeft(9);
@@ -337,7 +337,7 @@ namespace DCB
 			}
 
 			//Control por deflexiones...
-			var did_deflect = false;
+			bool did_deflect = false;
 			string resx = "";
 			//Escribe  inercia que requiere el perfil en caso de que se haya pedido deflexiones...
 			if (operation == "REVISE")
@@ -349,7 +349,7 @@ namespace DCB
 				did_deflect = true;
 				memo.AppendText("\r\n");
 				memo.AppendText("+ Deflection control.\r\n");
-				memo.AppendText("  Maximum allowed deflection (L / " + string.Format(Results.nz, GVars.dfact) + ") is " + string.Format(Results.numf, GVars.dmax) + GVars.minor_length_units.ToString() + "\r\n");
+				memo.AppendText("  Maximum allowed deflection (L / " + string.Format(Results.nz, GVars.dfact) + ") is " + string.Format(Results.numf, GVars.dmax) + GVars.minor_length_units + "\r\n");
 				memo.AppendText("  That maximum deflection is found on " + GVars.loc_Dmax + "\r\n");
 				resx = "  Above deflection requires Ix ≥ ";
 				if (GVars.sys_units == "metric")
@@ -359,16 +359,16 @@ namespace DCB
 				resx = resx + GVars.ix_units + "\r\n";
 				memo.AppendText(resx);
 				if (GVars.loc_Dmax.IndexOf("left") > 0)
-					memo.AppendText("\t" + "Δmax = " + string.Format(Results.numf, GVars.dl) + GVars.minor_length_units.ToString() + "\r\n");
+					memo.AppendText("\t" + "Δmax = " + string.Format(Results.numf, GVars.dl) + GVars.minor_length_units + "\r\n");
 				if (GVars.loc_Dmax.IndexOf("right") > 0)
-					memo.AppendText("\t" + "Δmax = " + string.Format(Results.numf, GVars.dr) + GVars.minor_length_units.ToString() + "\r\n");
+					memo.AppendText("\t" + "Δmax = " + string.Format(Results.numf, GVars.dr) + GVars.minor_length_units + "\r\n");
 				if (GVars.loc_Dmax.IndexOf("mid") > 0)
-					memo.AppendText("\t" + "Maximum computed deflection = " + string.Format(Results.numf, GVars.dm) + GVars.minor_length_units.ToString() + "\r\n");
+					memo.AppendText("\t" + "Maximum computed deflection = " + string.Format(Results.numf, GVars.dm) + GVars.minor_length_units + "\r\n");
 			}
 			else if (GVars.design & !did_deflect)
 			{
 				memo.AppendText("\r\n");
-				memo.AppendText("  Allowed deflection (L / " + string.Format(Results.nz, GVars.dfact) + ") is " + string.Format(Results.numf, GVars.dmax) + GVars.minor_length_units.ToString() + "\r\n");
+				memo.AppendText("  Allowed deflection (L / " + string.Format(Results.nz, GVars.dfact) + ") is " + string.Format(Results.numf, GVars.dmax) + GVars.minor_length_units + "\r\n");
 				if (!GVars.deflect)
 					resx = "  Design by deflection was not requested but must be noted that\r\n" + "  a";
 				else
@@ -431,7 +431,7 @@ namespace DCB
 								if (GVars.selected[i, 1] == "")
 									break;
 								v = Convert.ToDouble(GVars.selected[i, 4]);
-								plu = ((i).ToString() + ".- ").PadLeft(7);
+								plu = (i.ToString() + ".- ").PadLeft(7);
 								plu = plu + GVars.selected[i, 1] + " which weights " + string.Format(Results.nz, v) + GVars.minor_uniform_units + "\r\n";
 								memo.AppendText(plu);
 							}
@@ -485,8 +485,7 @@ namespace DCB
 		private void dump_selected()
 		{
 			double dbl = 0;
-			var loopTo = 20;
-			for (var i = 1; i <= loopTo; i++)
+			for (int i = 1; i <= 20; i++)
 			{
                 if (GVars.skip == true)
                 {
@@ -525,9 +524,9 @@ namespace DCB
 
 		private void Results_Load(object sender, EventArgs e)
 		{
-			lbltitle.Text = "Multimodal Simple Beam analysis && design";
-			this.Text = "DCB" + "   " + "Release 1.25";
-			lblhm.Text = "© 1994-2024 PelleTra Systems Inc.";
+			lbltitle.Text = GVars.title;
+			this.Text = GVars.sprgname + "   " + GVars.prgver;
+			lblhm.Text = GVars.oblazo;
 			Results.showw = GVars.show_warnings;
 			Results.myf = GVars.My_factor;
 			Results.abeep = GVars.allow_beep;
