@@ -10,7 +10,7 @@ namespace DCB
             if (btreload.Visible) btreload.Visible = false;
 
             float i;
-            double zzL, zzLb, bf, dia;
+            double zzL, iy_profile, bf, dia;
             bool Cerrardecarga, Salirhastaaqui;
             int y;
             string rr;
@@ -111,20 +111,20 @@ namespace DCB
 
                 do
                 {
-                    if (System.Math.Round((double)i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
+                    if (System.Math.Round(i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
 
                     if (progress) say.Text = "Current X = " + string.Format(numf, i) + GVars.major_length_units;
 
                     calculate(i);
 
-                    zzL = System.Math.Round((double)(vx - 0.02), 2);
+                    zzL = System.Math.Round(vx - 0.02, 2);
                     if (zzL <= 0.02 && zzL >= 0.0)
                     {
-                        if (System.Math.Round((double)i, 2) > 0.0 & System.Math.Round((double)i, 2) < lt)
+                        if (System.Math.Round(i, 2) > 0.0 & System.Math.Round(i, 2) < lt)
                             if (GVars.loc_vz == 0f)
                             {
-                                if (GVars.sys_units == "metric") GVars.loc_vz = System.Math.Round((double)i, 2);
-                                else GVars.loc_vz = System.Math.Round((double)(i + 0f), 2);
+                                if (GVars.sys_units == "metric") GVars.loc_vz = System.Math.Round(i, 2);
+                                else GVars.loc_vz = System.Math.Round(i, 2);
                             }
 
                         if (sloc_vz == 0f) sloc_vz = GVars.loc_vz;
@@ -152,14 +152,14 @@ namespace DCB
                     if (System.Math.Abs(vx) > GVars.vmax)
                     {
                         GVars.vmax = System.Math.Abs(vx);
-                        GVars.dist_v = System.Math.Round((double)i, 2);
+                        GVars.dist_v = System.Math.Round(i, 2);
                         lblvm.Text = string.Format(numf, GVars.vmax);
                     }
 
                     if (System.Math.Abs(mx) >= GVars.mmax)
                     {
                         GVars.mmax = System.Math.Abs(mx);
-                        GVars.dist_m = System.Math.Round((double)i, 2);
+                        GVars.dist_m = System.Math.Round(i, 2);
                         lblmm.Text = string.Format(numf, GVars.mmax);
                     }
 
@@ -179,7 +179,7 @@ namespace DCB
                     if (GVars.sys_units == "metric") i += 0.005f;
                     else i += (float)System.Math.Round((1f / 48f), 2);
 
-                    if (System.Math.Round((double)i, 2) >= lt) i = (float)lt;
+                    if (System.Math.Round(i, 2) >= lt) i = (float)lt;
 
                 } while (!Salirhastaaqui);
 
@@ -200,13 +200,13 @@ namespace DCB
 
                 do
                 {
-                    if (System.Math.Round((double)i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
+                    if (System.Math.Round(i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
 
                     calculate(i);
 
-                    GVars.sections[y, 0] = System.Math.Round((double)i, 2);
-                    GVars.sections[y, 1] = System.Math.Round((double)vx, 2);
-                    GVars.sections[y, 2] = System.Math.Round((double)mx, 2);
+                    GVars.sections[y, 0] = System.Math.Round(i, 2);
+                    GVars.sections[y, 1] = System.Math.Round(vx, 2);
+                    GVars.sections[y, 2] = System.Math.Round(mx, 2);
 
                     y++;
 
@@ -214,12 +214,12 @@ namespace DCB
 
                 } while (!Salirhastaaqui);
 
-                if (d2 == 0 & vx == 0) GVars.sections[(y - 1), 1] = System.Math.Round((double)vx - rb, 2);
+                if (d2 == 0 & vx == 0) GVars.sections[(y - 1), 1] = System.Math.Round(vx - rb, 2);
 
                 if (GVars.sys_units == "metric")
                 {
-                    GVars.rsx36 = System.Math.Round((double)GVars.mmax * 100000.0 / 1520.0, 0);
-                    GVars.rsx50 = System.Math.Round((double)GVars.mmax * 100000.0 / 2110.0, 0);
+                    GVars.rsx36 = System.Math.Round(GVars.mmax * 100000.0 / 1520.0, 0);
+                    GVars.rsx50 = System.Math.Round(GVars.mmax * 100000.0 / 2110.0, 0);
 
                     GVars.dmax = m * 100.0 / def_fac;
                     if (d1 > 0)
@@ -237,8 +237,8 @@ namespace DCB
                 }
                 else
                 {
-                    GVars.rsx36 = System.Math.Round((double)GVars.mmax * 12.0 / 21.6, 1);
-                    GVars.rsx50 = System.Math.Round((double)GVars.mmax * 12.0 / 30.0, 1);
+                    GVars.rsx36 = System.Math.Round(GVars.mmax * 12.0 / 21.6, 1);
+                    GVars.rsx50 = System.Math.Round(GVars.mmax * 12.0 / 30.0, 1);
 
                     GVars.dmax = m * 12.0 / def_fac;
                     if (d1 > 0)
@@ -279,18 +279,18 @@ namespace DCB
 
                     do
                     {
-                        if (System.Math.Round((double)i, 2) == System.Math.Round((double)lt, 2)) Salirhastaaqui = true;
+                        if (System.Math.Round(i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
 
                         calculate(i);
 
-                        GVars.puntos[y, 0] = System.Math.Round((double)i, 2);
-                        GVars.puntos[y, 1] = System.Math.Round((double)vx, 2);
-                        GVars.puntos[y, 2] = System.Math.Round((double)mx, 2);
+                        GVars.puntos[y, 0] = System.Math.Round(i, 2);
+                        GVars.puntos[y, 1] = System.Math.Round(vx, 2);
+                        GVars.puntos[y, 2] = System.Math.Round(mx, 2);
 
                         y++;
 
-                        i = (float)(i + 0.051f);
-                        if (System.Math.Round((double)i, 2) >= System.Math.Round((double)lt, 2)) i = (float)lt;
+                        i += 0.051f;
+                        if (System.Math.Round(i, 2) >= System.Math.Round(lt, 2)) i = (float)lt;
 
                     } while (!Salirhastaaqui);
 
@@ -303,9 +303,9 @@ namespace DCB
                         {
                             for (int j = 0; j < y; j++)
                             {
-                                dummy = string.Format("{0:#00.00}", (double)GVars.puntos[j, 0]) + ", ";
-                                dummy = dummy + string.Format("{0:#00.00}", (double)GVars.puntos[j, 1]) + ",";
-                                dummy = dummy + string.Format("{0:#00.00}", (double)GVars.puntos[j, 2]);
+                                dummy = string.Format("{0:#00.00}", GVars.puntos[j, 0]) + ", ";
+                                dummy = dummy + string.Format("{0:#00.00}", GVars.puntos[j, 1]) + ",";
+                                dummy = dummy + string.Format("{0:#00.00}", GVars.puntos[j, 2]);
 
                                 tw.WriteLine(dummy);
                             }
@@ -326,7 +326,7 @@ namespace DCB
                 if (operation == "DESIGN")
                 {
                     int noresult = 0;
-                    double iy = 0;
+                    double defl = 0;
 
                     st2.Text = "Performing steel design...";
                     Application.DoEvents();
@@ -462,31 +462,31 @@ namespace DCB
 
                             if (dia > extreme_low & dia < extreme_high)
                             {
-                                double Iprofile = System.Convert.ToDouble(pf[2]);
-                                double Iy_profile = System.Convert.ToDouble(pf[3]);
+                                double d_profile = System.Convert.ToDouble(pf[2]);
+                                double bf_profile = System.Convert.ToDouble(pf[3]);
                                 bf = System.Convert.ToDouble(pf[6]);
-                                zzLb = System.Convert.ToDouble(pf[10]);
+                                iy_profile = System.Convert.ToDouble(pf[10]);
                                 if (GVars.deflect)
                                 {
-                                    iy = cq * (1 / bf);
-                                    if (iy > GVars.dmax)
+                                    defl = cq * (1 / bf);
+                                    if (defl > GVars.dmax)
                                     {
                                         n++;
                                         continue;
                                     }
                                 }
                                 else
-                                    iy = cq * (1 / bf);
+                                    defl = cq * (1 / bf);
 
                                 if (GVars.sys_units == "metric")
                                 {
-                                    stress_x = GVars.mmax * 100000 * Iprofile / 2 / bf;
-                                    if (zzLb > 0) stress_y = my * 100000 * Iy_profile / 2 / zzLb;
+                                    stress_x = GVars.mmax * 100000 * d_profile / 2 / bf;
+                                    if (iy_profile > 0) stress_y = my * 100000 * bf_profile / 2 / iy_profile;
                                 }
                                 else
                                 {
-                                    stress_x = GVars.mmax * 12 * (Iprofile / 2) / bf;
-                                    if (zzLb > 0) stress_y = my * 12 * Iy_profile / 2 / zzLb;
+                                    stress_x = GVars.mmax * 12 * (d_profile / 2) / bf;
+                                    if (iy_profile > 0) stress_y = my * 12 * bf_profile / 2 / iy_profile;
                                 }
 
                                 stress_max = stress_x + stress_y;
@@ -513,7 +513,7 @@ namespace DCB
                                 GVars.selected[GVars.nsel, 17] = string.Format(numf, stress_x);
                                 GVars.selected[GVars.nsel, 18] = string.Format(numf, stress_y);
                                 GVars.selected[GVars.nsel, 19] = string.Format(numf, stress_max);
-                                GVars.selected[GVars.nsel, 20] = string.Format(numf, iy);
+                                GVars.selected[GVars.nsel, 20] = string.Format(numf, defl);
 
                                 noresult = 0;
                                 dummy = pf[1].Substring(0, 4);
@@ -580,7 +580,7 @@ namespace DCB
                     //region getting the profile info
 
                     bool PERFIL_Pasa;
-                    double Iprofile, tf_prof;
+                    double d_profile, ix_profile;
 
                     for (int x = 1; x <= 13; x++)
                     {
@@ -594,9 +594,9 @@ namespace DCB
 
                                     if (GVars.sel_profile[x] == "") continue;
 
-                                    tf_prof = System.Convert.ToDouble(GVars.sel_profile[x]);
+                                    ix_profile = System.Convert.ToDouble(GVars.sel_profile[x]);
                                     dummy = GVars.pname[x].PadLeft(14);
-                                    dummy = dummy + string.Format(numf, tf_prof) + GVars.punits[x] + "\r\n";
+                                    dummy = dummy + string.Format(numf, ix_profile) + GVars.punits[x] + "\r\n";
                                 }
                                 else
                                 {
@@ -654,12 +654,12 @@ namespace DCB
 
                     //region load values from the selected table
 
-                    Iprofile = System.Convert.ToDouble(GVars.sel_profile[2]); //'X' axis inertia
-                    double Iy_profile = System.Convert.ToDouble(GVars.sel_profile[3]); //'Y'axis inertia
+                    d_profile = System.Convert.ToDouble(GVars.sel_profile[2]); //depth
+                    double bf_profile = System.Convert.ToDouble(GVars.sel_profile[3]); //flange width
                     double Sx = System.Convert.ToDouble(GVars.sel_profile[7]);
-                    tf_prof = System.Convert.ToDouble(GVars.sel_profile[6]);
+                    ix_profile = System.Convert.ToDouble(GVars.sel_profile[6]);
                     double Sy = System.Convert.ToDouble(GVars.sel_profile[11]);
-                    double Ay_profile = System.Convert.ToDouble(GVars.sel_profile[10]); //area 'Y'
+                    iy_profile = System.Convert.ToDouble(GVars.sel_profile[10]); //'Y' axis inertia
 
                     //endregion
 
@@ -718,7 +718,7 @@ namespace DCB
 
                             do
                             {
-                                if (System.Math.Round((double)i, 2) == System.Math.Round((double)lt, 2)) Salirhastaaqui = true;
+                                if (System.Math.Round(i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
 
                                 calculate(i);
 
@@ -728,7 +728,7 @@ namespace DCB
                                 if (GVars.sys_units == "metric") i = i + 0.05f;
                                 else i += (float)System.Math.Round((1f / 6f), 2);
 
-                                if (System.Math.Round((double)i, 2) > System.Math.Round((double)lt, 2)) i = (float)lt;
+                                if (System.Math.Round(i, 2) > System.Math.Round(lt, 2)) i = (float)lt;
 
                             } while (!Salirhastaaqui);
 
@@ -740,7 +740,7 @@ namespace DCB
 
                                 compute_deflection();
 
-                                defl = cq * (1 / tf_prof);
+                                defl = cq * (1 / ix_profile);
                                 if (defl < GVars.dmax) say.Text += "deflection test OK...\r\n";
                                 else
                                 {
@@ -787,13 +787,13 @@ namespace DCB
 
                             if (GVars.sys_units == "metric")
                             {
-                                stress_x = bf * 100000 * Iprofile / 2 / tf_prof;
-                                if (GVars.checky) stress_y = my * 100000 * Iy_profile / 2 / Ay_profile;
+                                stress_x = bf * 100000 * d_profile / 2 / ix_profile;
+                                if (GVars.checky) stress_y = my * 100000 * bf_profile / 2 / iy_profile;
                             }
                             else
                             {
-                                stress_x = bf * 12 * (Iprofile / 2) / tf_prof;
-                                if (GVars.checky) stress_y = my * 12 * Iy_profile / 2 / Ay_profile;
+                                stress_x = bf * 12 * (d_profile / 2) / ix_profile;
+                                if (GVars.checky) stress_y = my * 12 * bf_profile / 2 / iy_profile;
                             }
 
                             stress_max = stress_x + stress_y;
@@ -856,7 +856,7 @@ namespace DCB
                         {
                             compute_deflection();
 
-                            defl = cq / tf_prof;
+                            defl = cq / ix_profile;
 
                             GVars.iresults.Add("  Computed deflection would be " + string.Format(numf, defl) + GVars.minor_length_units + "\r\n");
                             if (defl == GVars.dmax) GVars.iresults.Add("  which is exactly the maximum allowed of " + string.Format(numf, GVars.dmax) + GVars.minor_length_units + "\r\n");
@@ -936,7 +936,7 @@ namespace DCB
                             bf = 0; dia = 0;
                             do
                             {
-                                if (System.Math.Round((double)i, 2) == System.Math.Round((double)lt, 2)) Salirhastaaqui = true;
+                                if (System.Math.Round(i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
 
                                 calculate(i);
 
@@ -946,7 +946,7 @@ namespace DCB
                                 if (GVars.sys_units == "metric") i += 0.05f;
                                 else i = (float)(i + System.Math.Round((1f / 6f), 2));
 
-                                if (System.Math.Round((double)i, 2) >= lt) i = (float)lt;
+                                if (System.Math.Round(i, 2) >= lt) i = (float)lt;
                             } while (!Salirhastaaqui);
 
                             //' *************************************************************
@@ -955,7 +955,7 @@ namespace DCB
                             {
                                 compute_deflection();
 
-                                defl = cq * (1 / tf_prof);
+                                defl = cq * (1 / ix_profile);
                                 dm3 = GVars.dm;
                                 if (GVars.dl > dm3) dm3 = GVars.dl;
                                 if (GVars.dr > dm3) dm3 = GVars.dr;
@@ -1002,11 +1002,11 @@ namespace DCB
 
                             if (GVars.sys_units == "metric")
                             {
-                                stress_x = bf * 100000 * (Iprofile / 2) / tf_prof;
+                                stress_x = bf * 100000 * (d_profile / 2) / ix_profile;
                                 if (GVars.checky)
                                 {
                                     my = bf * GVars.My_factor;
-                                    stress_y = my * 100000 * (Iy_profile / 2) / Ay_profile;
+                                    stress_y = my * 100000 * (bf_profile / 2) / iy_profile;
                                 }
                                 else
                                     stress_y = 0;
@@ -1014,11 +1014,11 @@ namespace DCB
                             }
                             else
                             {
-                                stress_x = bf * 12 * (Iprofile / 2) / tf_prof;
+                                stress_x = bf * 12 * (d_profile / 2) / ix_profile;
                                 if (GVars.checky)
                                 {
                                     my = bf * myf;
-                                    stress_y = my * 12 * (Iy_profile / 2) / Ay_profile;
+                                    stress_y = my * 12 * (bf_profile / 2) / iy_profile;
                                 }
                                 else
                                     stress_y = 0;
@@ -1189,7 +1189,7 @@ namespace DCB
                             {
                                 compute_deflection();
 
-                                defl = (cq * (1 / tf_prof));
+                                defl = (cq * (1 / ix_profile));
 
                                 if (defl < GVars.dmax)
                                 {
@@ -1232,13 +1232,13 @@ namespace DCB
 
                             if (GVars.sys_units == "metric")
                             {
-                                stress_x = bf * 100000 * Iprofile / 2 / tf_prof;
-                                if (GVars.checky) stress_y = my * 100000 * Iy_profile / 2 / Ay_profile;
+                                stress_x = bf * 100000 * d_profile / 2 / ix_profile;
+                                if (GVars.checky) stress_y = my * 100000 * bf_profile / 2 / iy_profile;
                             }
                             else
                             {
-                                stress_x = bf * 12 * (Iprofile / 2) / tf_prof;
-                                if (GVars.checky) stress_y = my * 12 * Iy_profile / 2 / Ay_profile;
+                                stress_x = bf * 12 * (d_profile / 2) / ix_profile;
+                                if (GVars.checky) stress_y = my * 12 * bf_profile / 2 / iy_profile;
                             }
 
                             stress_max = stress_x + stress_y;
@@ -1302,7 +1302,7 @@ namespace DCB
                         if (GVars.deflect)
                         {
                             compute_deflection();
-                            defl = cq / tf_prof;
+                            defl = cq / ix_profile;
 
                             GVars.iresults.Add("  Computed deflection would be " + string.Format(numf, defl) + GVars.minor_length_units + "\r\n");
                             if (defl == GVars.dmax) GVars.iresults.Add("  which is exactly the maximum allowed of " + string.Format(numf, GVars.dmax) + GVars.minor_length_units + "\r\n");
@@ -1380,7 +1380,7 @@ namespace DCB
                             bf = 0; dia = 0;
                             do
                             {
-                                if (System.Math.Round((double)i, 2) == System.Math.Round((double)lt, 2)) Salirhastaaqui = true;
+                                if (System.Math.Round(i, 2) == System.Math.Round(lt, 2)) Salirhastaaqui = true;
 
                                 calculate(i);
 
@@ -1390,7 +1390,7 @@ namespace DCB
                                 if (GVars.sys_units == "metric") i = i + 0.05f;
                                 else i += (float)System.Math.Round((1f / 6f), 2);
 
-                                if (System.Math.Round((double)i, 2) >= lt) i = (float)lt;
+                                if (System.Math.Round(i, 2) >= lt) i = (float)lt;
 
                             } while (!Salirhastaaqui);
 
@@ -1401,7 +1401,7 @@ namespace DCB
                                 compute_deflection();
 
                                 //--IMPORTANT IMPORTANT ( ideally the deflection should be = dmax or a little smaller, in any case NOT bigger )
-                                defl = cq * (1 / tf_prof);
+                                defl = cq * (1 / ix_profile);
                                 dm3 = GVars.dm;
                                 if (GVars.dl > dm3) dm3 = GVars.dl;
                                 if (GVars.dr > dm3) dm3 = GVars.dr;
@@ -1447,22 +1447,22 @@ namespace DCB
 
                             if (GVars.sys_units == "metric")
                             {
-                                stress_x = bf * 100000 * (Iprofile / 2) / tf_prof;
+                                stress_x = bf * 100000 * (d_profile / 2) / ix_profile;
                                 if (GVars.checky)
                                 {
                                     my = bf * GVars.My_factor;
-                                    stress_y = my * 100000 * (Iy_profile / 2) / Ay_profile;
+                                    stress_y = my * 100000 * (bf_profile / 2) / iy_profile;
                                 }
                                 else
                                     stress_y = 0;
                             }
                             else
                             {
-                                stress_x = bf * 12 * (Iprofile / 2) / tf_prof;
+                                stress_x = bf * 12 * (d_profile / 2) / ix_profile;
                                 if (GVars.checky)
                                 {
                                     my = bf * myf;
-                                    stress_y = my * 12 * (Iy_profile / 2) / Ay_profile;
+                                    stress_y = my * 12 * (bf_profile / 2) / iy_profile;
                                 }
                                 else
                                     stress_y = 0;

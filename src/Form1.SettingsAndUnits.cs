@@ -17,7 +17,7 @@ namespace DCB
     public partial class Form1 : Form
     {	private void mretrieve_Click(object sender, EventArgs e)
         {	int j, n;
-            double tms = (double)delay / 3.0;
+            double tms = delay / 3.0;
             opend.InitialDirectory = GVars.input_path;
             opend.Filter = "Text files|*.txt|All files|*.*";
             opend.FilterIndex = 1;
