@@ -270,7 +270,7 @@ namespace DCB {
 
         // Support's indicators
 
-            pa = (int)(d1 * xsc + 55);
+            pa = (int)(d1 * xsc + spx);
             g.DrawLine(black_pen, pa, 245, pa, 260); // vertical line
             g.DrawLine(black_pen, pa - 10, 255, pa, 245); // left oblique line
             g.DrawLine(black_pen, pa, 245, pa + 10, 255); // right oblique line
@@ -281,7 +281,7 @@ namespace DCB {
                 pb = 495;
             } else {
                 lrb = Math.Round(lt - d2, 2);
-                pb = (int)(lrb * xsc) + 55;
+                pb = (int)(lrb * xsc) + spx;
             }
             g.DrawLine(black_pen, pb, 245, pb, 260); // vertical line
             g.DrawLine(black_pen, pb - 10, 255, pb, 245); // left oblique line
@@ -306,9 +306,9 @@ namespace DCB {
                 
                 string wk = "L = " + String.Format(numf, lt) + GVars.major_length_units;
                 dx = (int)(lt * xsc);
-                cx = 55 + (dx / 2);
+                cx = spx + (dx / 2);
                 wid = (int)(wk.Length * 7.5);
-                v1 = (int)(cx - (wid / 2));
+                v1 = cx - (wid / 2);
                 g.FillRectangle(sback, v1 - 1, 12, wid + 2, 15);
                 g.DrawString(wk, gf, sbb, v1 + 2, 13);
 
@@ -318,11 +318,11 @@ namespace DCB {
                     
                     string wk = String.Format(numf, d1);
                     dx = (int)(d1 * xsc);
-                    cx = 55 + (dx / 2);
+                    cx = spx + (dx / 2);
                     wid = (int)(wk.Length * 7.5);
                     
                     if (wid < v1) {
-                        v1 = (int)(cx - (wid / 2));
+                        v1 = cx - (wid / 2);
                         g.FillRectangle(sback, v1 - 1, 12, wid + 8, 15);
                         g.DrawString(wk, gf, sbb, v1 + 2, 13);
                     
@@ -331,7 +331,7 @@ namespace DCB {
                         wk = "d1";
                         wid = (int)(wk.Length * 7.5);
                         if (wid < v1) {
-                            v1 = (int)(cx - (wid / 2));
+                            v1 = cx - (wid / 2);
                             g.DrawString(wk, gf, sbb, v1, 3);
                         }
                     
@@ -347,7 +347,7 @@ namespace DCB {
                     wid = (int)(wk.Length * 7.5);
 
                     if (wid < v2) {
-                        v2 = (int)(cx - (wid / 2));
+                        v2 = cx - (wid / 2);
                         g.FillRectangle(sback, v2 - 1, 12, wid + 8, 15);
                         g.DrawString(wk, gf, sbb, v2 + 2, 13);
                     
@@ -356,7 +356,7 @@ namespace DCB {
                         wk = "d2";
                         wid = (int)(wk.Length * 7.5);
                         if (wid < v2) {
-                            v2 = (int)(cx - (wid / 2));
+                            v2 = cx - (wid / 2);
                             g.DrawString(wk, gf, sbb, v2, 3);
                         }                        
 
@@ -371,7 +371,7 @@ namespace DCB {
                     cx = pa + (dx / 2);
                     wid = (int)(wk.Length * 7.5);
 
-                    v1 = (int)(cx - (wid / 2));
+                    v1 = cx - (wid / 2);
                     g.FillRectangle(sback, v1 - 1, 12, wid + 8, 15);
                     g.DrawString(wk, gf, sbb, v1 + 2, 13);
                 }
@@ -430,10 +430,10 @@ namespace DCB {
                         wid = (int)(p1 * vsc) / 2;
                         if (Math.Round(ji, 2) > d1) {
                             sind = spx + (int)(x1 * xsc) + 5;
-                            m1 = y + (int)wid - 5;
+                            m1 = y + wid - 5;
                         } else {
                             sind = spx + (int)(x1 * xsc) - 23;
-                            m1 = y - (int)wid + 5;
+                            m1 = y - wid + 5;
                         }
                     }
                 }
@@ -446,10 +446,10 @@ namespace DCB {
                     wid = (int)(p2 * vsc) / 2;
                     if (Math.Round(ji, 2) > lrb) {
                         xlp2 = spx + (int)(vz * xsc) + 5;
-                        m2 = y - (int)wid + 5;
+                        m2 = y - wid + 5;
                     } else {
                         xlp2 = spx + (int)(vz * xsc) - 23;
-                        m2 = y + (int)wid - 5;
+                        m2 = y + wid - 5;
                     }
                 }
 
@@ -639,7 +639,7 @@ namespace DCB {
                 
                 // maximum moment at point load
                 
-                x = spx + (int)((GVars.loc_vz) * (double)xsc) - 1;                
+                x = spx + (int)(GVars.loc_vz * xsc) - 1;                
                 
                 g.DrawLine(dashed_pen, spx, b - 1, x, b - 1);
                 g.DrawLine(dashed_pen, x, b, x, 135);
@@ -764,7 +764,7 @@ namespace DCB {
 
             if ((sx + x + y) < 680) {
                 
-                g.FillRectangle(sbb, sx + (int)x, sy + 10, y, 10);
+                g.FillRectangle(sbb, sx + x, sy + 10, y, 10);
                 g.DrawRectangle(black_pen, sx, sy, x + y, 20);
                 x0 = sx + x + (y / 2) - 2;
                 wid = sx + (int)(3 * x / 2 - 45.0);
@@ -826,8 +826,8 @@ namespace DCB {
             int index = saved.FilterIndex;
 
             // save to file Bitmap section
-            int bitmapWidth = Convert.ToInt32(paper.Width);
-            int bitmapHeight = Convert.ToInt32(paper.Height);
+            int bitmapWidth = paper.Width;
+            int bitmapHeight = paper.Height;
             Bitmap bitModel = new Bitmap(bitmapWidth, bitmapHeight);
 
             Point floc = PointToScreen(paper.Location);
