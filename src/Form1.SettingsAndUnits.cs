@@ -30,9 +30,9 @@ namespace DCB
 			int items = lines.Count( ) - 1;
 			double value = 0.0;
             int npos = 0, m = 0, len = 0;
-            string unkn = "";
+            string file_units = "";
             string punctuation = "";
-            string combval = "";
+            string profile_name = "";
 			btreset.PerformClick();
 			// gather data here
 			st2.Text = "Extracting design data from file...";
@@ -62,8 +62,8 @@ namespace DCB
             }
             tbL.Text = String.Format( numf, value );
             len = dummy.Length;
-            if ( dummy.EndsWith( "Mts" ) ) { unkn = "metric"; } else { unkn = "imperial"; }
-            if ( unkn != GVars.sys_units )
+            if ( dummy.EndsWith( "Mts" ) ) { file_units = "metric"; } else { file_units = "imperial"; }
+            if ( file_units != GVars.sys_units )
             {	if ( GVars.sys_units == "metric" )
 				{	ans = MessageBox.Show( "The file I just read in, handles Imperial system\r\n" +
 										   "units which is different from current units.\r\n" +
@@ -322,18 +322,18 @@ namespace DCB
                         return;
                     }
                     if ( operation == "DESIGN" ) { minvestigate.PerformClick( ); }
-                    combval = dummy.Remove( 0, 21 ).Trim();
+                    profile_name = dummy.Remove( 0, 21 ).Trim();
                     bool pfound = false;
                     for ( j = 0; j < cprofiles.Items.Count; j++ )
                     {   dummy = cprofiles.Items[j].ToString().ToUpper();
-                        if ( dummy == combval ) { cprofiles.SelectedIndex = j; pfound = true; break; }
+                        if ( dummy == profile_name ) { cprofiles.SelectedIndex = j; pfound = true; break; }
                     }
-                    if ( !pfound ) { MessageBox.Show( "Profile to be investigated (" + combval + ")\r\n" +
+                    if ( !pfound ) { MessageBox.Show( "Profile to be investigated (" + profile_name + ")\r\n" +
                                                       "was NOT found in internal data base.\r\n" +
                                                       "If that profile was selected from an external\r\n" +
                                                       "data base, then you must select that file or\r\n" +
                                                       "select another profile from available.",
-                                                      "Oops! Profile " + combval + " NOT found!",
+                                                      "Oops! Profile " + profile_name + " NOT found!",
                                                       MessageBoxButtons.OK,
                                                       MessageBoxIcon.Warning ); }
                     break;
@@ -388,10 +388,10 @@ namespace DCB
 					dummy = buff.Remove( 0, ipos ).Trim();
 					int spos = dummy.IndexOf( "," );
 					int slen = dummy.Length;
-					string width = dummy.Substring( 0, spos );
-					string heigth = dummy.Substring( spos + 1, slen - 1 - spos );
-					scr_x = Convert.ToInt16( width );
-					scr_y = Convert.ToInt16( heigth );
+					string pos_x = dummy.Substring( 0, spos );
+					string pos_y = dummy.Substring( spos + 1, slen - 1 - spos );
+					scr_x = Convert.ToInt16( pos_x );
+					scr_y = Convert.ToInt16( pos_y );
 					Tag = "2";
 					timer2.Start();
 				}
@@ -661,7 +661,6 @@ namespace DCB
 			GVars.punits[13] = " cm³";
 			GVars.punits[14] = " cm⁴";
 			GVars.punits[15] = " cm";
-			GVars.punits[15] = " cm";
 			GVars.punits[16] = " cm";
             GVars.punits[17] = " kg/cm²";
             GVars.punits[18] = " kg/cm²";
@@ -681,8 +680,8 @@ namespace DCB
 			vmunits.Text = GVars.major_load_units;
 			mmunits.Text = GVars.major_moment_units;
 			GVars.sys_units = "metric";
-			E = 2.1E+6;                                                       // initial kg/cm²
-			steel_density = 0.00785;
+			E = GVars.steel_E_metric;                                                       // initial kg/cm²
+			steel_density = GVars.steel_density_metric;
 			if ( permit )
 			{	GVars.fy = 3518.51;                                         // 50ksi
 				GVars.acier = "A50";
@@ -759,8 +758,8 @@ namespace DCB
 			vmunits.Text = GVars.major_load_units;
 			mmunits.Text = GVars.major_moment_units;
 			GVars.sys_units = "imperial";
-			E = 2.984220264E+7;                                               // initial lb/in²
-			steel_density = 0.2833446;
+			E = GVars.steel_E_imperial;                                               // initial lb/in²
+			steel_density = GVars.steel_density_imperial;
 			if ( permit )
 			{	GVars.fy = 50.0;                                            // 50ksi
 				GVars.acier = "A50";
