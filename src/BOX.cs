@@ -21,7 +21,7 @@ namespace DCB
 		public static bool btm;
 		public static int d, bx;
 		public static double th1, th2, th3;
-		public static double a1, a2, a3, sa, sw, wk;
+		public static double a1, a2, a3, sa, sw, weight_per_area;
 		public static double pd, pbx, yt, wl;
 		public static double Ix, Iy, c_cx, c_cy, sx, sy, rx, ry;
 		public static string units;
@@ -36,7 +36,7 @@ namespace DCB
 		public const string nz = "{0:###,###.##}";
 		public const string ni = "{0:###,###}";
 
-		#region Formgen
+		#region Form controls
 		private Label lbltitle;
 		private Label label1;
 		private TextBox tbd;
@@ -166,7 +166,7 @@ namespace DCB
 			a3 = Math.Round(bp * th3, 2);
 			
 			sa = a1 + a2 + a3;// total section area
-			sw = Math.Round(sa * wk, 2);// total section unit weight
+			sw = Math.Round(sa * weight_per_area, 2);// total section unit weight
 			
 			lblA.Text = string.Format(numf, sa);
 			lblSW.Text = string.Format(numf, sw);
@@ -289,8 +289,7 @@ namespace DCB
 		void cbnodisp_CheckedChanged(object sender, EventArgs e)
 		{
 			htext = !cbnodisp.Checked;
-			if ((lblnote.Visible) & (cbnodisp.Checked
-									 ))
+			if (lblnote.Visible & cbnodisp.Checked)
 				lblnote.Visible = false;
 		}
 
@@ -378,7 +377,7 @@ namespace DCB
 			// distances to centroid
 			double da = d - yt - (th1 / 2.0);
 			double db = yt - (th3 / 2.0);
-			double dbx = Math.Round(((bx) - th2) / 2.0, 2);
+			double dbx = Math.Round((bx - th2) / 2.0, 2);
 
 			// compute gross properties
 			// x-axis
@@ -497,12 +496,12 @@ namespace DCB
 			if (units == "metric")
 			{
 				factor = 100.0;
-				wk = 0.785;
+				weight_per_area = 0.785;
 			}
 			else
 			{
 				factor = 12.0;
-				wk = 3.4;
+				weight_per_area = 3.4;
 			}
 			plates.Clear();
 			plates.Add("1/4\"  or  6mm");			
