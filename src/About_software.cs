@@ -40,7 +40,7 @@ namespace DCB
 
 			//informacion de programa y condiciones patrimoniales
 			permit=GVars.licensed;
-			About_software.dummy="Program name : DCB.exe\r\nCurrent version = 1.2.5\r\n";
+			About_software.dummy="Program name : " + GVars.prgname + "\r\nCurrent version = " + GVars.cuve + "\r\n";
 
 			memo.AppendText(About_software.dummy);
 			memo.AppendText("{ THIS IS A BETA VERSION OF THIS SOFTWARE }\r\n");

@@ -41,7 +41,7 @@ namespace DCB
         public static string last_used;
         public static string last_user;
         public static string front_image;
-		public static string new_sring;
+		public static string new_string;
 		public static string string_portion;
 		public static string temp_str1;
 		public static string lic_to_disp;
@@ -501,7 +501,7 @@ namespace DCB
             st4.Text = "   ** UNREGISTERED COPY **   ";
             minstall.Text = "&Install  DCB " + string.Format(nf, GVars.internal_version);
             munlic.Enabled = GVars.licensed;
-            this.Text = "DCB   Ver 1.2.5";
+            this.Text = GVars.sprgname + "   " + GVars.sprgver;
             this.Text = this.Text + "   > UNLICENSED <";
 
             if (!mmetric.Checked) mmetric.PerformClick();
