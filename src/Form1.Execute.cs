@@ -1130,7 +1130,7 @@ namespace DCB
                         GVars.iresults.Add("  Scenario 1 : Reducing applied loading.\r\n");
                         //-------------------------------------
 
-                        int trad = 0;
+                        int passed_tests = 0;
 
                         st2.Text = "Searching for possible solutions...";
                         Application.DoEvents();
@@ -1180,7 +1180,7 @@ namespace DCB
 
                             } while (!Salirhastaaqui);
 
-                            trad = 0; //counter to test both STRESS and DEFLECT
+                            passed_tests = 0; //counter to test both STRESS and DEFLECT
 
                             if (GVars.checky) my = bf * myf;
                             else my = 0;
@@ -1194,7 +1194,7 @@ namespace DCB
                                 if (defl < GVars.dmax)
                                 {
                                     say.Text += "deflection test OK √\r\n";
-                                    trad++;
+                                    passed_tests++;
                                 }
                                 else say.Text += "deflection test FAILED!\r\n";
 
@@ -1218,7 +1218,7 @@ namespace DCB
                                 if (Sx >= rsx && Sy >= rsy)
                                 {
                                     say.Text += "Sx test OK √\r\n";
-                                    trad++;
+                                    passed_tests++;
                                 }
                                 else say.Text += "Sx FAILED!\r\n";
 
@@ -1250,13 +1250,13 @@ namespace DCB
                             else
                             {
                                 say.Text += "stress test OK √";
-                                trad++;
+                                passed_tests++;
                             }
 
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(delay / 3);
 
-                            if (trad == 2) PERFIL_Pasa = true; //bail out of this loop #2
+                            if (passed_tests == 2) PERFIL_Pasa = true; //bail out of this loop #2
 
                         } while (!PERFIL_Pasa);
 
@@ -1365,7 +1365,7 @@ namespace DCB
 
                         do
                         {
-                            trad = 0;
+                            passed_tests = 0;
 
                             say.Text = "Current main span = " + string.Format(numf, lt) + "...";
                             st2.Text = "Reducing main span by " + string.Format(perf, (GVars.SRF - 1)) + "...";
@@ -1413,7 +1413,7 @@ namespace DCB
                                 {
                                     say.Text += "\r\nDeflection test OK √";
                                     st2.Text = "Main span complies...";
-                                    trad++;
+                                    passed_tests++;
                                 }
 
                                 Application.DoEvents();
@@ -1433,7 +1433,7 @@ namespace DCB
                                 {
                                     say.Text += "\r\nSx test OK √";
                                     st2.Text = "Main span complies...";
-                                    trad++;
+                                    passed_tests++;
                                 }
 
                                 Application.DoEvents();
@@ -1472,7 +1472,7 @@ namespace DCB
 
                             if (stress_max <= GVars.fb)
                             {
-                                trad++;
+                                passed_tests++;
                                 say.Text += "\r\nStress test OK √";
                             }
                             else say.Text += "\r\nStress test FAILED";
@@ -1480,7 +1480,7 @@ namespace DCB
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(delay / 3);
 
-                            if ((trad == 2))
+                            if ((passed_tests == 2))
                                 PERFIL_Pasa = true; //bail out of this loop
                             else
                             {
