@@ -67,8 +67,7 @@ namespace DCB
 				saved.FilterIndex=1;
 				saved.InitialDirectory=GVars.output_path;
 				About.filnam="";
-				saved.ShowDialog();
-				About.filnam=saved.FileName;
+				if (saved.ShowDialog()==DialogResult.OK) About.filnam=saved.FileName;
 				System.String commands="";
 				if (About.filnam!=""&About.filnam!=null)
 				{

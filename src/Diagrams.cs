@@ -817,8 +817,7 @@ namespace DCB {
             saved.Title = "Save shear and moment diagram to file";
             saved.InitialDirectory = GVars.output_path;
             Diagrams.filnam = "";
-            saved.ShowDialog();
-            Diagrams.filnam = saved.FileName;
+            if (saved.ShowDialog() == DialogResult.OK) Diagrams.filnam = saved.FileName;
 
             if (Diagrams.filnam == null | Diagrams.filnam == "")
                 return;

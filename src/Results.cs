@@ -606,9 +606,8 @@ namespace DCB
 				saved.InitialDirectory = GVars.output_path;
 				filnam = "";
 
-				saved.ShowDialog();
-				
-				filnam = saved.FileName;
+				if (saved.ShowDialog() == DialogResult.OK)
+					filnam = saved.FileName;
 
 				string opcion = "";
 				if ((filnam != "") & (filnam != null))

@@ -91,7 +91,7 @@ namespace DCB.Tests
         {
             string file = Path.Combine(Out, "report.txt");
             File.Delete(file);
-            string brief = null, full = null;
+            string brief = null, full = null, saved = null;
             App.Run(a =>
             {
                 a.Licensed();
@@ -104,8 +104,11 @@ namespace DCB.Tests
                     App.Get<CheckBox>(f, "cbdisp").Checked = true;
                     full = memo.Text;
                     App.Click(f, "Save");
+                    saved = File.ReadAllText(file);
+                    File.Delete(file);
+                    App.Click(f, "Save");   // cancelled: nothing is written
                     App.Click(f, "Close");
-                }).Then(App.Pick(file)).Then("OK");
+                }).Then(App.Pick(file)).Then("OK").Then("Cancel");
                 a.Click("btgo");
             });
             Assert.Contains("Beam total length L = 10.00 Mts", brief);
@@ -118,13 +121,14 @@ namespace DCB.Tests
             Assert.DoesNotContain("Condensed analysis details", brief);
             Assert.Contains("Condensed analysis details", full);
             Assert.Contains(GVars.title.Replace("&&", "&"), full);
-            Assert.Contains("Beam total length L = 10.00 Mts", File.ReadAllText(file));
+            Assert.Contains("Beam total length L = 10.00 Mts", saved);
+            Assert.False(File.Exists(file));
         }
 
         [Fact]
         public void Job04_diagrams_show_shear_and_moment_and_save_an_image()
         {
-            string file = Path.Combine(Out, "diagram.png");
+            string file = Path.Combine(Out, "diagram.png"), copy = Path.Combine(Out, "saved.png");
             File.Delete(file);
             string said = null;
             App.Run(a =>
@@ -137,13 +141,17 @@ namespace DCB.Tests
                     App.Get<Panel>(f, "paper").Refresh();
                     said = App.Get<Label>(f, "say").Text;
                     App.Click(f, "Save");
+                    File.Copy(file, copy, true);
+                    File.Delete(file);
+                    App.Click(f, "Save");   // cancelled: nothing is written
                     App.Click(f, "Close");
-                }).Then(App.Pick(file, 3));
+                }).Then(App.Pick(file, 3)).Then("Cancel");
                 a.Click("btgraph");
             });
             Assert.Equal("Task done √", said);
             Assert.True(File.Exists(GVars.mydir + "\\DCB - watermark Image.png"));
-            using (var bmp = new Bitmap(file))
+            Assert.False(File.Exists(file));
+            using (var bmp = new Bitmap(copy))
             {
                 var dark = Enumerable.Range(0, bmp.Width).Count(x => Enumerable.Range(0, bmp.Height).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.2));
                 Assert.True(dark > 300, "the saved diagram has lines in " + dark + " columns");

@@ -64,14 +64,17 @@ namespace DCB.Tests
                 Assert.True(a.Said("How to request a license code"));
 
                 a.Key("k_down", CtrlAlt | Keys.M);
-                a.Then(f => { App.Click(f, "Save"); App.Click(f, "Close"); }).Then(App.Pick(file)).Then("OK");
+                string saved = null;
+                a.Then(f => { App.Click(f, "Save"); saved = File.ReadAllText(file); File.Delete(file); App.Click(f, "Save"); App.Click(f, "Close"); })
+                    .Then(App.Pick(file)).Then("OK").Then("Cancel");
                 a.Menu("mabout");
+                Assert.Contains("name, d, bf, weight, area, Ix, Sx, rx, Zx", saved);
+                Assert.False(File.Exists(file));   // the second Save was cancelled
             });
             Assert.Contains("Program name : DCB.exe", soft);
             Assert.Contains("Please consider getting a license", soft);
             Assert.Contains("STEEL GRADE", tables);
             Assert.Contains("END", tables);
-            Assert.Contains("name, d, bf, weight, area, Ix, Sx, rx, Zx", File.ReadAllText(file));
         }
 
         [Fact]
