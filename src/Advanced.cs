@@ -45,6 +45,7 @@ namespace DCB {
             lbltitle.Text = GVars.title;
             lblver.Text = GVars.prgver;
             lblhm.Text = GVars.oblazo;
+            canclose = false;
             
             permit = GVars.licensed;
             akey = GVars.master;

@@ -471,6 +471,7 @@ namespace DCB
 			lbltitle.Text = GVars.title;
 			this.Text = GVars.sprgname + "   " + GVars.prgver;
 			lblhm.Text = GVars.oblazo;
+			canclose = false;
 			tbd.Text = "";
 			tbbx.Text = "";
 			

@@ -24,6 +24,7 @@ namespace DCB
             lbltitle.Text = GVars.title;
             this.Text = GVars.sprgname + "   " + GVars.prgver;
             lblhm.Text = GVars.oblazo;
+            canclose = false;
             bface = GVars.background_color;
             tblines.BackColor = Color.FromArgb(192, 255, 255);
             akey = GVars.master; notice = GVars.show_warnings;

@@ -17,6 +17,7 @@ namespace DCB
             lbltitle.Text = GVars.title;
             this.Text = GVars.sprgname + "   " + GVars.prgver;
             lblhm.Text = GVars.oblazo;
+            canclose = false;
         }
 
         private void btcancel_Click(object sender, EventArgs e)

@@ -141,6 +141,7 @@ namespace DCB
     this.Text = GVars.sprgname + "   " + GVars.prgver;
 
     lblhm.Text = GVars.oblazo;
+    canclose = false;
     lunits.Text = GVars.major_length_units;
     dunits.Text = GVars.minor_length_units;
     units = GVars.sys_units;

@@ -67,6 +67,7 @@ namespace DCB
             lbltitle.Text = GVars.title;
             this.Text = GVars.sprgname + "   " + GVars.prgver;
             lblhm.Text = GVars.oblazo;
+            canclose = false;
             bface = GVars.background_color;
             tbpassw.BackColor = Color.FromArgb(192, 255, 255);
             lblt.Text = ""; secs = 11; mask = tbpassw.UseSystemPasswordChar;

@@ -54,6 +54,7 @@ namespace DCB {
             lbltitle.Text = GVars.title;
             this.Text = GVars.sprgname + "   " + GVars.prgver;
             lblhm.Text = GVars.oblazo;
+            canclose = false;
 
             akey = GVars.master;
             units = GVars.sys_units;

@@ -90,6 +90,8 @@ namespace DCB.Tests
 
                 a.Then("OK").Then(f =>
                 {
+                    f.Close();   // opened again, only its buttons close it
+                    Assert.True(f.Visible);
                     App.Get<TextBox>(f, "tbname").Text = "Any Body";
                     App.Get<TextBox>(f, "tbcode").Text = "1234-5678-9012";
                     App.Get<Button>(f, "btgo").PerformClick();
@@ -132,9 +134,9 @@ namespace DCB.Tests
                 a.Menu("mpnotes");
                 Assert.True(a.Said("Wrong Password!"));
 
-                a.Then(f => App.Get<Button>(f, "btcancel").PerformClick()).Then("OK");
+                a.Then(f => { f.Close(); App.Get<Button>(f, "btcancel").PerformClick(); }).Then("OK");
                 a.Menu("mpnotes");
-                Assert.True(a.Said("was Cancelled"));
+                Assert.True(a.Said("was Cancelled"));   // the title bar's close opened no notes
 
                 a.Then(f => passport.secs = 1).Then("OK");
                 a.Menu("mpnotes");
