@@ -55,7 +55,7 @@ namespace DCB
          }
          else
          {
-            GVars.comments = string.Format(nz, f / 100.0);
+            GVars.comments = (f / 100.0).ToString();
             canclose = true;
             this.Close();
          }
@@ -83,6 +83,7 @@ namespace DCB
                tbf.Text = "";
                f = 0.0;
                tbf.Focus();
+               return;
             }
 
             my = 10.0*f/100.0;
@@ -97,6 +98,7 @@ namespace DCB
     this.Text = GVars.sprgname + "   " + GVars.prgver;
 
     lblhm.Text = GVars.oblazo;
+    canclose = false;
 
      mxunits.Text = GVars.major_moment_units;
      myunits.Text = GVars.major_moment_units;

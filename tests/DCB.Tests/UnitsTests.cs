@@ -73,18 +73,28 @@ namespace DCB.Tests
                 a.Then(f =>
                 {
                     var tbf = App.Get<TextBox>(f, "tbf");
+                    tbf.Text = "-";
+                    Assert.Equal("", App.Get<Label>(f, "lblmy").Text);
                     tbf.Text = "60";
                     App.Get<Button>(f, "btgo").PerformClick();
                     Assert.Equal("", tbf.Text);
-                    tbf.Text = "25";
-                    Assert.Equal("2.5", App.Get<Label>(f, "lblmy").Text);
+                    tbf.Text = "12.5";
+                    Assert.Equal("1.25", App.Get<Label>(f, "lblmy").Text);
                     App.Get<Button>(f, "btgo").PerformClick();
-                }).Then("OK");
+                }).Then("OK").Then("OK");
                 a.Menu("mmyf");
+                Assert.True(a.Said("Please enter a valid factor"));
                 Assert.True(a.Said("5 ≤ f ≤ 50"));
-                Assert.Equal(0.25, GVars.My_factor);
-                Assert.Equal(0.25, Form1.myf);
-                Assert.Equal("Factor for My = 25 % of Mx", a.Get<ToolStripMenuItem>("mmyf").Text);
+                Assert.Equal(0.125, GVars.My_factor);
+                Assert.Equal(0.125, Form1.myf);
+                Assert.Equal("Factor for My = 12.5 % of Mx", a.Get<ToolStripMenuItem>("mmyf").Text);
+
+                // opened again, only its buttons close it
+                bool stayed = false;
+                a.Then(f => { f.Close(); stayed = f.Visible; App.Get<Button>(f, "btcancel").PerformClick(); });
+                a.Menu("mmyf");
+                Assert.True(stayed);
+                Assert.Equal(0.125, GVars.My_factor);
             });
         }
 
