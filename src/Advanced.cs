@@ -229,7 +229,7 @@ namespace DCB {
         private void tbhlf_TextChanged(object sender, EventArgs e) {
             if (arranque) return;
             if (tbhlf.Text == "") {
-                hl_meaning.Text = "";
+                hlf = GVars.HLF; hl_meaning.Text = "";
                 check_data();
                 return;
             }
@@ -240,6 +240,7 @@ namespace DCB {
                 MessageBox.Show("Invalid numeric entry!\r\nPlease enter a valid HL factor", "Hey! Wake up!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tbhlf.Text = "";
                 tbhlf.Focus();
+                return;
             }
             if (tbhlf.TextLength != 0) check_data();
             hl_meaning.Text = "( " + string.Format(perf, hlf - 1.0) + " )";
@@ -247,7 +248,7 @@ namespace DCB {
 
         private void tbns_TextChanged(object sender, EventArgs e) {
             if (arranque) return;
-            if (tbns.Text == "") { check_data(); return; }
+            if (tbns.Text == "") { ns = GVars.nsec; check_data(); return; }
             try {
                 ns = Convert.ToInt16(tbns.Text);
             }
@@ -262,7 +263,7 @@ namespace DCB {
         private void tblrf_TextChanged(object sender, EventArgs e) {
             if (arranque) return;
             if (tblrf.Text == "") {
-                lr_meaning.Text = "";
+                lrf = GVars.LRF; lr_meaning.Text = "";
                 check_data();
                 return;
             }
@@ -273,6 +274,7 @@ namespace DCB {
                 MessageBox.Show("Invalid numeric entry!\r\nPlease enter a valid LR factor", "Hey! Wake up!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tblrf.Text = "";
                 tblrf.Focus();
+                return;
             }
             if (tblrf.TextLength != 0) check_data();
             lr_meaning.Text = "( " + string.Format(perf, lrf - 1.0) + " )";
@@ -281,7 +283,7 @@ namespace DCB {
         private void tbsrf_TextChanged(object sender, EventArgs e) {
             if (arranque) return;
             if (tbsrf.Text == "") {
-                sr_meaning.Text = "";
+                srf = GVars.SRF; sr_meaning.Text = "";
                 check_data();
                 return;
             }
@@ -292,6 +294,7 @@ namespace DCB {
                 MessageBox.Show("Invalid numeric entry!\r\nPlease enter a valid SR factor", "Hey! Wake up!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tbsrf.Text = "";
                 tbsrf.Focus();
+                return;
             }
             if (tbsrf.TextLength != 0) check_data();
             sr_meaning.Text = "( " + string.Format(perf, srf - 1.0) + " )";

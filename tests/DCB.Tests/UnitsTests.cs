@@ -154,21 +154,33 @@ namespace DCB.Tests
 
                 a.Licensed();
                 bool oneChange = false;
+                string meaning = null;
                 a.Then(f =>
                 {
                     App.Get<TextBox>(f, "tbhlf").Text = "1.4";
                     oneChange = App.Get<Button>(f, "btdone").Enabled;
+                    App.Get<TextBox>(f, "tbhlf").Text = "1.4x";   // refused and cleared: the factor stays as it was
+                    meaning = App.Get<Label>(f, "hl_meaning").Text;
                     App.Get<TextBox>(f, "tbns").Text = "12";
+                    App.Get<Button>(f, "btdone").PerformClick();
+                }).Then("OK").Then("OK");
+                a.Menu("mnsec");
+                Assert.True(oneChange);
+                Assert.Equal("", meaning);
+                Assert.True(a.Said("No. of sections changed from 5 to 12"));
+                Assert.False(a.Said("Higher limit factor changed"));
+                Assert.Equal(1.30, GVars.HLF);
+
+                a.Then(f =>
+                {
                     App.Get<TextBox>(f, "tbhlf").Text = "2.5";
                     App.Get<Button>(f, "btdone").PerformClick();
                     App.Get<TextBox>(f, "tbhlf").Text = "1.5";
                     App.Get<Button>(f, "btdone").PerformClick();
                 }).Then("OK").Then("OK");
                 a.Menu("mnsec");
-                Assert.True(oneChange);
                 Assert.True(a.Said("it should be between 1.15 and 2.0"));
                 Assert.True(a.Said("Higher limit factor changed from 1.30 to 1.50"));
-                Assert.True(a.Said("No. of sections changed from 5 to 12"));
                 Assert.Equal(12, GVars.nsec);
                 Assert.Equal(1.5, GVars.HLF);
                 Assert.Equal("No. of sections = 12", a.Get<ToolStripMenuItem>("mnsec").Text);
