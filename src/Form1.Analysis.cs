@@ -667,7 +667,7 @@ namespace DCB
 					tbx2.Focus();
 				}
 
-				float mpoint = (float)(lt -(x1-(lt/33)));
+				float mpoint = (float)(lt -(x1+(lt/33)));
 
 				if(x2>mpoint)
 				{

@@ -40,7 +40,7 @@ namespace DCB
             if (GVars.design_option == "BOX")
             {
                 itsgood += 5; //to account for 3 boxes and tp1,tp2 widths not equal to zero
-                if (GVars.th1 > 0) itsok++; if (GVars.th2 > 0) itsok++; if (GVars.th3 > 0) itsok++; if (GVars.th1 > 0) itsok++; if (GVars.th2 > 0) itsok++;
+                if (GVars.th1 > 0) itsok++; if (GVars.th2 > 0) itsok++; if (GVars.th3 > 0) itsok++; if (GVars.d > 0) itsok++; if (GVars.bx > 0) itsok++;
             }
             if (GVars.design_option == "H")
             {
@@ -474,7 +474,7 @@ namespace DCB
                 temp1 = lines[i];
                 if (temp1.IndexOf(",,") != -1)
                 {
-                    temp1 = temp1.Replace(",,", ",0,");
+                    temp1 = temp1.Replace(",,", ",0,").Replace(",,", ",0,");
                     errors.Add("\u2022 Double comma found in line " + (i+1).ToString() + "  FIXED.");
                     if (temp1.EndsWith(",", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -617,7 +617,7 @@ namespace DCB
             }
             if (!arranque)
             {
-                if (fix | temp_con == 0)
+                if (nolimiter & (fix | temp_con == 0))
                 {
                     if (temp_con == 0) MessageBox.Show("Congratulations!  I've finished scanning your\r\ndata base " + Path.GetFileName(fn) + "\r\nand I found it perfectly suitable for use with most\r\ndesign programs from PelleTra Systems Inc.\r\nYou can now continue.", "User provided data file OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     else MessageBox.Show("Congratulations!  I've finished scanning and\r\nfixing your data base " + Path.GetFileName(fn) + "\r\nand I found it perfectly suitable for use with most\r\ndesign programs from PelleTra Systems Inc.\r\n", "User provided data file FIXED", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -77,6 +77,13 @@ namespace DCB.Tests
                 Assert.Equal("", a.Box("tbx1").Text);
                 Assert.Equal(3, a.Messages.Count);
 
+                // P2, placed from the right end, must stay L/33 to the right of P1
+                a.Type("tbx1", "4");
+                a.Then("OK");
+                a.Type("tbp2", "2", "tbx2", "6");
+                Assert.True(a.Said("x2 cannot be greater than 5.70"));
+                Assert.Equal("", a.Box("tbx2").Text);
+
                 // a value typed as ".5" is read when the box is left
                 a.Type("tbd2", ".5");
                 Assert.Equal(0.0, Form1.d2);

@@ -245,6 +245,10 @@ namespace DCB.Tests
                 "",
                 "W16X36, 40.3, 17.8, 53.6, 68.4, 18688, 928, 16.5, 1050",
                 "END");
+            string extended = Table("extended.txt",
+                "STEEL GRADE A36  KG/CM² = 2530",
+                "W12X26, 31, 16.5, 38.7, 49.4, 8491, 547, 13.1, 609, 720, 87.3, 3.8,,, 0.58, 0.97",
+                "END");
             string corrupt = Table("corrupt.txt",
                 "STEEL GRADE A36  KG/CM² = 2530",
                 "W12X26, 31, 16.5, 38.7, 49.4, 8491, 547, 1x3.1, 609",
@@ -252,7 +256,7 @@ namespace DCB.Tests
                 "END");
             string endless = Table("endless.txt",
                 "STEEL GRADE A50  KSI = 50",
-                "W12X26, 12.2, 6.49, 26, 7.65, 204, 33.4, 5.17, 37.2");
+                "W12X26, 12.2, 6.49, 26, 7.65, 204, 33.4, 5.17,,");
             App.Run(a =>
             {
                 a.Licensed();
@@ -265,6 +269,14 @@ namespace DCB.Tests
                 Assert.True(Form1.ext_table);
                 Assert.Equal("0", Form1.utable[2, 9]);
                 Assert.Equal("0", Form1.utable[3, 9]);
+
+                // Zy and J, both empty, may be zero in an extended table
+                a.Messages.Clear();
+                a.Then(App.Pick(extended));
+                a.Menu("mloadut");
+                Assert.True(a.Said("User provided data file FIXED"));
+                Assert.True(Form1.ext_table);
+                Assert.Equal("0", Form1.utable[1, 14]);
 
                 a.Then(App.Pick(blank));
                 a.Menu("mloadut");
@@ -285,6 +297,7 @@ namespace DCB.Tests
                 a.Then(App.Pick(endless));
                 a.Menu("mloadut");
                 Assert.True(a.Said("No delimeter word found"));
+                Assert.False(a.Said("User provided data file FIXED"));   // a fixed comma does not make it usable
                 Assert.True(a.Said("Current units and table units are discrepant"));
                 Assert.False(Form1.ext_table);
                 Assert.False(a.Get<ToolStripMenuItem>("museet").Enabled);
