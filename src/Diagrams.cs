@@ -656,7 +656,7 @@ namespace DCB {
 
                     dx = cx - (xyz / 2);
                     int y2 = b + 23;
-                    g.FillRectangle(sback, dx - 1, y2, xyz + 7, y2 + 7);
+                    g.FillRectangle(sback, dx - 1, y2, xyz + 7, 15);
                     g.DrawString(numx, gf, sbb, dx + 2, y2);
                 }
             }
@@ -872,14 +872,14 @@ namespace DCB {
                 say.Text = Path.GetFileName(Diagrams.filnam) + " NOT saved.";
                 Application.DoEvents();
                 Thread.Sleep(GVars.tdelay);
-                wmg.Dispose();
+                wmg.Dispose(); bitModel.Dispose();
                 return;
             }
 
             say.Text = Path.GetFileName(Diagrams.filnam) + "  successfully saved.";
             Application.DoEvents();
             Thread.Sleep(GVars.tdelay);
-            wmg.Dispose();
+            wmg.Dispose(); bitModel.Dispose();
         }
 
         protected override void Dispose(bool disposing) {
@@ -887,6 +887,10 @@ namespace DCB {
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing) {
+                black_pen.Dispose(); red_pen.Dispose(); gray_pen.Dispose(); dashed_pen.Dispose(); gf.Dispose(); bf.Dispose();
+                sback.Dispose(); sbb.Dispose(); sbr.Dispose(); sbg.Dispose(); sbawhite.Dispose();
+            }
         }
 
         private void InitializeComponent() {

@@ -133,7 +133,7 @@ namespace DCB
 				timer1.Tag=t.ToString();
 
 				Random r=new Random();
-				int ic=r.Next(1,5);
+				int ic=r.Next(1,6);
 				switch(ic)
 				{
 					case 1:

@@ -289,6 +289,7 @@ namespace DCB
                 }
             }
             g.Flush();
+            beam.Dispose(); warr.Dispose();
         }
 
         private void mspeed_Click(object sender, EventArgs e)
