@@ -39,7 +39,7 @@ namespace DCB
 
             if (GVars.design_option == "BOX")
             {
-                itsgood += 5; //to account for 3 boxes and tp1,tp2 widths not equal to zero
+                itsgood += 5; //to account for 3 boxes and d, bx dimensions not equal to zero
                 if (GVars.th1 > 0) itsok++; if (GVars.th2 > 0) itsok++; if (GVars.th3 > 0) itsok++; if (GVars.d > 0) itsok++; if (GVars.bx > 0) itsok++;
             }
             if (GVars.design_option == "H")
